@@ -8,7 +8,6 @@ using System.Management;
 using ChartDirector;
 using PdfSharp;
 using PdfSharp.Drawing;
-using PdfSharp.Drawing.Layout;
 using PdfSharp.Pdf;
 using System.Net.Mail;
 using Newtonsoft.Json;

@@ -12,8 +12,6 @@ using System.Drawing.Imaging;
 using SQLServerMonitor;
 using SQLServerMonitor.Properties;
 using PdfSharp.Pdf;
-using PdfSharp.Pdf.Advanced;
-using equin.apiref.uploadzip;
 using System.Text;
 using System.Security.Cryptography;
 
@@ -22,29 +20,8 @@ namespace SQLServerMonitor
 {
     public partial class SQLMonitor : Form
     {
-        private Panel SettingsPagePanel;
-        private Panel DetailsPagePanel;
-        private Panel IndexPageImagePanel;
-        private Panel DetailsPanel;
-        public TreeView MainTreeView;
-        private Panel DashboardPanel;
-        private Panel DashboardDetailsTextPanel;
-        private Label dashboardTitle;
-        private Label SettingsTitle;
-        private System.Windows.Forms.Label detailsTitle;
-        private TableLayoutPanel ServicesListTLP;
-        private System.Windows.Forms.Label CommunityTitleLabel;
-        private System.Windows.Forms.Label communityLabel;
-        string AdUrl;
-
-        public Hashtable Sql1Hash;
-        public Hashtable Sql2Hash;
-        public Hashtable ConfigHash;
         public static int successCounter = 0;
         public static int nullAlready=0;
-        public static int submitFlag;
-        public bool settingsClickBool = false;
-        public TreeNode sql2Node;
         /// <summary>
         /// Shows the details view with the second server's node selected, which relies on sql2Node
         /// being set; a null node just leaves the tree with no selection.

@@ -10,12 +10,10 @@ using System.Windows.Forms;
 using ChartDirector;
 using Newtonsoft.Json;
 using PdfSharp.Drawing;
-using PdfSharp.Drawing.Layout;
 using PdfSharp.Pdf;
 using System.Net.Mail;
 using Microsoft.Win32;
 using PdfSharp;
-using PdfSharp.Pdf.IO;
 namespace SQLServerMonitor
 {
     public partial class SQLMonitor : Form

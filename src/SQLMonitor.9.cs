@@ -8,67 +8,6 @@ namespace SQLServerMonitor
 {
     public partial class SQLMonitor
     {
-        private WinChartViewer dashboardServer1CPUchart;
-        private WinChartViewer dashboardServer2CPUchart;
-        private Panel DashboardDetailsTextPanel;
-        private Panel CPUDashboardPanel;
-        private Panel CPUdashboardserver2Panel;
-        private Panel CPUdashboardserver1Panel;
-        private Label Dashboardserver1CpuUsageValue;
-        private Label Dashboardserver2CpuUsageValue;
-        private Panel MemoryDashboardPanel;        
-        private Panel MemorydashboardServer2Panel;        
-        private Label Dashboardserver2UsedMemoryValue;        
-        private WinChartViewer dashboardServer2MemoryChart;        
-        private Panel MemorydashboardServer1Panel;        
-        private Label Dashboardserver1UsedMemoryValue;        
-        private WinChartViewer dashboardServer1Memorychart;        
-        private Label Dashboardserver1FreeMemoryValue;        
-        private Label Dashboardserver2FreeMemoryValue;        
-        private Panel DiskDashboardPanel;        
-        private Panel DiskdashboardServer2Panel;        
-        private Label Dashboardserver2FreeSpaceValue;        
-        private Label Dashboardserver2UsedSpaceValue;        
-        private WinChartViewer dashboardServer2DiskChart;        
-        private Panel DiskdashboardServer1Panel;        
-        private Label Dashboardserver1FreeSpaceValue;
-        private Label Dashboardserver1UsedSpaceValue;       
-        private WinChartViewer dashboardServer1DiskChart;
-        private ToolTip ToolTipInfo;        
-        private Panel PageReadsDashboardPanel;        
-        private Panel PageReadsdashboardServer2Panel;        
-        private Panel PageReadsdashboardServer1Panel;        
-        private Label Dashboardserver2PageReadsValue;        
-        private Label Dashboardserver1PageReadsValue;        
-        private Panel PageWritesDashboardPanel;        
-        private Panel PageWritesdashboardServer2Panel;        
-        private Label Dashboardserver2PageWritesValue;        
-        private Panel PageWritesdashboardServer1Panel;        
-        private Label Dashboardserver1PageWritesValue;        
-        private Panel FreePagesDashboardPanel;        
-        private Panel FreePagesdashboardServer2Panel;        
-        private Label Dashboardserver2FreePagesValue;        
-        private Panel FreePagesdashboardServer1Panel;        
-        private Label Dashboardserver1FreePagesValue;        
-        private Panel SqlCacheDashboardPanel;        
-        private Panel SqlCachedashboardServer2Panel;        
-        private Label Dashboardserver2SqlCacheValue;        
-        private Panel SqlCachedashboardServer1Panel;        
-        private Label Dashboardserver1SqlCacheValue;        
-        private Panel BufferCacheDashboardPanel;        
-        private Panel BufferCachedashboardServer2Panel;        
-        private Label Dashboardserver2BufferCacheValue;        
-        private Panel BufferCachedashboardServer1Panel;        
-        private Label Dashboardserver1BufferCacheValue;        
-        private Label Top2UseLabel;        
-        private Label Top1UseLabel;        
-       
-        public static int formWidth;
-        public static int formHeight;
-        public Hashtable Sql1Hash;
-        public Hashtable Sql2Hash;        
-        public Hashtable ConfigHash;
-
         
         /// <summary>
         /// Places and shows the per-server panels and header labels for a one-server or two-server

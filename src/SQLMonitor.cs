@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using Helpers;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -547,7 +546,6 @@ namespace SQLServerMonitor
         /// </summary>
         public int NoOfDB = 0;
         private DiscoverSQL sqldisc;
-        private IContainer components;
 
         /// <summary>
         /// Dispose runs components.Dispose only when called from Dispose() with disposing true, not

@@ -19,7 +19,6 @@ namespace SQLServerMonitor
     using System.IO;
     using System.Web;
     using System.Security.Cryptography;
-    using SystemTray;
 
 	public partial class SQLMonitor : System.Windows.Forms.Form
 	{
