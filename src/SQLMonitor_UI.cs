@@ -737,7 +737,13 @@ namespace SQLServerMonitor
         /// </summary>
         public void StatusUpdate(string msg)
         {
-
+            // The workers call this from their own threads; the status line is laid out on the UI
+            // thread, as ServerTextAdd does.
+            if (InvokeRequired)
+            {
+                Invoke(new CoreDBdetails.UpdateStatus(StatusUpdate), new object[] { msg });
+                return;
+            }
             DownloadMorefreetoolsLink.Hide();
             StatusLabel.Show();
             StatusLabel.Text = msg;
