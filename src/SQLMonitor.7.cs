@@ -82,6 +82,9 @@ namespace SQLServerMonitor
             clicked = 0;
             refreshFlag = 0;
             LoadImagesInForm();
+            // Mono gives the form its thread only once Load, which starts the server threads, has
+            // run; a handle made here gives it first, so InvokeRequired holds for those threads.
+            CreateHandle();
         }
 
         private void InitializeCreatorObjects()
