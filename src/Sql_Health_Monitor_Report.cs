@@ -144,78 +144,48 @@ namespace SQLServerMonitor
                 {
                     serverInstanceName = "DEFAULT";
                 }
-                // genParams is not in display order. Each slot here lines up with the label at the
+                // The figures are read from the selected server's table, sqlHash, under the keys
+                // AddToDetailsHash stored them with. Each slot here lines up with the label at the
                 // same index in GeneralServerParamsArray and the unit in generalParamsUnitArray.
-                // For example, slot 0 "Server Name" takes genParams[12] and slot 4 "CPU
-                // Utilization" takes genParams[3]. Reordering the labels means reordering these
-                // assignments too.
-                generalParamsValueArray[0] = sqlObj.genParams[12];
-                generalParamsValueArray[1] = sqlObj.genParams[0];
-                generalParamsValueArray[2] = sqlObj.genParams[10];
-                // The version comes from the per-server field, not from genParams. Render compares
-                // it with "Not Available" to decide whether the SQL counter sections are drawn at
-                // all.
+                generalParamsValueArray = Values("ServerName", "OSName", "IPAddress", "SQLVersion", "CPU", "MemoryUsage",
+                    "FreeMemory", "TotalMemory", "DiskUsage", "FreeDiskspace", "TotalDiskspace", "DiskReads", "DiskWrites",
+                    "NetworkRX", "NetworkTX");
+                // The version comes from the per-server field. Render compares it with "Not
+                // Available" to decide whether the SQL counter sections are drawn at all.
                 generalParamsValueArray[3] = sqlVersion;
-                generalParamsValueArray[4] = sqlObj.genParams[3];
-                generalParamsValueArray[5] = sqlObj.genParams[8];
-                generalParamsValueArray[6] = sqlObj.genParams[1];
-                generalParamsValueArray[7] = sqlObj.genParams[2];
-                generalParamsValueArray[8] = sqlObj.genParams[9];
-                generalParamsValueArray[9] = sqlObj.genParams[4];
-                generalParamsValueArray[10] = sqlObj.genParams[5];
-                generalParamsValueArray[11] = sqlObj.genParams[6];
-                generalParamsValueArray[12] = sqlObj.genParams[7];
-                generalParamsValueArray[13] = sqlObj.genParams[13];
-                generalParamsValueArray[14] = sqlObj.genParams[14];
 
-                // bufParams indexes 2 to 8 are used and indexes 0 and 1 are skipped. Slot 0
-                // "Buffer Cache Hit Ratio" takes bufParams[8] and the rest follow in order, so the
-                // labels, values and bufferParamsUnitArray stay aligned.
-                bufferParamsValueArray[0] = sqlObj.bufParams[8];
-                bufferParamsValueArray[1] = sqlObj.bufParams[2];
-                bufferParamsValueArray[2] = sqlObj.bufParams[3];
-                bufferParamsValueArray[3] = sqlObj.bufParams[4];
-                bufferParamsValueArray[4] = sqlObj.bufParams[5];
-                bufferParamsValueArray[5] = sqlObj.bufParams[6];
-                bufferParamsValueArray[6] = sqlObj.bufParams[7];
+                bufferParamsValueArray = Values("BufferCacheHitRatio", "CheckpointPages", "LazyWrites", "PageReads",
+                    "PageWrites", "TotalPages", "FreePages");
 
-                // Stats, memory and lock values are copied in monitor order. Render reads them by
-                // the same index as SqlSessionArray, MemoryArray and LockLatchesArray, so each
-                // source array must hold at least as many entries as the matching label array (6,
-                // 6 and 4).
-                statsParams = new string[sqlObj.statParams.Length];
-                for (int statCounter = 0; statCounter < sqlObj.statParams.Length; statCounter++)
+                // Render reads these by the same index as SqlSessionArray, MemoryArray and
+                // LockLatchesArray.
+                statsParams = Values("ActiveDBConnections", "Logins", "Logouts", "BatchRequests", "SQLCompilations", "SQLRecompilations");
+                memParams = Values("GrantedWorkspace", "MaxWorkspace", "OptimizerMemory", "SQLCacheMemory", "TargetServerMemory", "TotalServerMemory");
+                lockParams = Values("Deadlocks", "LockWaits", "LatchWaits", "AvgLatchWaitTime");
+
+                // One row a database, in the report's six columns: name, active transactions,
+                // size, log used, log cache hit ratio and transactions per second.
+                dbParams = new string[Math.Max(databaseCount, 0), 6];
+                for (int dbCounter = 0; dbCounter < databaseCount; dbCounter++)
                 {
-                    statsParams[statCounter] = sqlObj.statParams[statCounter];
-                }
-                memParams = new string[sqlObj.memParams.Length];
-                for (int memCounter = 0; memCounter < sqlObj.memParams.Length; memCounter++)
-                {
-                    memParams[memCounter] = sqlObj.memParams[memCounter];
-                }
-                lockParams = new string[sqlObj.lockParams.Length];
-                for (int lockCounter = 0; lockCounter < sqlObj.lockParams.Length; lockCounter++)
-                {
-                    lockParams[lockCounter] = sqlObj.lockParams[lockCounter];
-                }
-                int count = sqlObj.dbParams.Rank;
-                dbParams = new string[sqlObj.dbParams.GetLength(0), sqlObj.dbParams.GetLength(1)];
-                for (int dbCounter = 0; dbCounter < sqlObj.dbParams.GetLength(0); dbCounter++)
-                {
-                    for (int dbParamsCounter = 0; dbParamsCounter < sqlObj.dbParams.GetLength(1); dbParamsCounter++)
+                    string[] row = Values("DB" + dbCounter + "_Name", "DB" + dbCounter + "_ActiveTransactions", "DB" + dbCounter + "_DatabaseSize",
+                        "DB" + dbCounter + "_LogUsed", "DB" + dbCounter + "_LogCacheHitRatio", "DB" + dbCounter + "_TransactionsPersec");
+                    for (int column = 0; column < row.Length; column++)
                     {
-                        dbParams[dbCounter, dbParamsCounter] = sqlObj.dbParams[dbCounter, dbParamsCounter];
+                        dbParams[dbCounter, column] = row[column];
                     }
                 }
-                // After the copy loop, dbParams is pointed at the monitor's own array rather than
-                // the copy. Whatever that array holds when the report is drawn is what gets shown.
-                dbParams = sqlObj.dbParams;
             }
             catch { }
             // This runs after the try block, so the window is still built when the data setup
             // fails part way. In that case the render methods work with fields that were never
             // filled.
             InitializeComponent();
+        }
+
+        private string[] Values(params string[] keys)
+        {
+            return keys.Select(key => Convert.ToString(sqlHash[key])).ToArray();
         }
 
         private void Form1_Load(object sender, EventArgs e)
