@@ -825,7 +825,7 @@ namespace SQLServerMonitor
                         sqlVersionsAvailable.Add("8");
                         sqlVersion = "Microsoft SQL Server 2000";
                     }
-                    else
+                    else if (sqlVersionsAvailable.Count == 0)
                     {
                         sqlVersion = string.Empty;
                     }

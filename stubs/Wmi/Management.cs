@@ -79,7 +79,7 @@ namespace System.Management
             get
             {
                 return Environment.GetEnvironmentVariable("STANDIN_MACHINES")
-                    ?? Path.Combine(Path.GetDirectoryName(typeof(ManagementScope).Assembly.Location), "machines");
+                    ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "machines");
             }
         }
 
