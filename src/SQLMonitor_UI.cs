@@ -738,10 +738,10 @@ namespace SQLServerMonitor
         public void StatusUpdate(string msg)
         {
             // The workers call this from their own threads; the status line is laid out on the UI
-            // thread, as ServerTextAdd does.
+            // thread, and the worker goes on without waiting for it.
             if (InvokeRequired)
             {
-                Invoke(new CoreDBdetails.UpdateStatus(StatusUpdate), new object[] { msg });
+                BeginInvoke(new CoreDBdetails.UpdateStatus(StatusUpdate), new object[] { msg });
                 return;
             }
             DownloadMorefreetoolsLink.Hide();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -54,22 +55,25 @@ static class FormDriver
     /// <summary>Closes each message box the program opens on this thread, keeping what it said.</summary>
     public static List<string> AnswerMessages()
     {
+        // an earlier test's answerer would take this test's boxes
+        if (answerer != null) answerer.Dispose();
         var said = new List<string>();
-        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        var answered = new HashSet<Form>();
+        var timer = answerer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (sender, e) =>
         {
-            foreach (Form open in new List<Form>(OpenForms()))
-            {
-                if (open is CustomMessageBox)
-                {
-                    said.Add(Get<Label>(open, "MessageLabel").Text);
-                    open.Close();
-                }
-            }
+            // the newest box first: one opened while another waits is the one on top
+            Form box = OpenForms().LastOrDefault(open => open is CustomMessageBox && !answered.Contains(open));
+            if (box == null) return;
+            answered.Add(box);
+            said.Add(Get<Label>(box, "MessageLabel").Text);
+            box.Close();
         };
         timer.Start();
         return said;
     }
+
+    static System.Windows.Forms.Timer answerer;
 
     static IEnumerable<Form> OpenForms()
     {

@@ -1,15 +1,21 @@
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using SQLServerMonitor;
 using Xunit;
 
 public class MonitorFormTests
 {
+    static readonly string[] SavedSettings =
+    {
+        "Settings:60:80:60:80:60:80:80:90:80:90:650:600:2000:2100:95:90:20",
+        "Host1:SQLPROD01:null:null:monitor:" + SQLMonitor.Encrypt("Pr0d!pass"),
+        "Host2:SQLDEV02:SQLEXPRESS:null:dbadmin:" + SQLMonitor.Encrypt("Dev#2014"),
+    };
+
     [Fact]
     public void SubmitConnectsBothServersAndSavesTheSettings()
     {
@@ -30,6 +36,115 @@ public class MonitorFormTests
         Assert.StartsWith("Host2:SQLDEV02:SQLEXPRESS:null:dbadmin:", saved[2]);
         Assert.DoesNotContain("Pr0d!pass", saved[1]);
         Assert.Equal("Pr0d!pass", SQLMonitor.Decrypt(saved[1].Split(':')[5]));
+        FormDriver.Close(monitor);
+    }
+
+    [Fact]
+    public void SubmitSaysWhatIsMissingOrOutOfOrderAndStartsNothing()
+    {
+        var checks = new List<Tuple<Action<SQLMonitor>, string>>
+        {
+            Tuple.Create<Action<SQLMonitor>, string>(m => FormDriver.Type(m, "Server2MachineNameValue", ""), null),
+            Tuple.Create<Action<SQLMonitor>, string>(m => FormDriver.Type(m, "Server1PasswordValue", ""), "Please Enter Server1 Username and Password"),
+            Tuple.Create<Action<SQLMonitor>, string>(m => FormDriver.Type(m, "MemoryCriticalValue", ""), "Threshold Values should not be Empty"),
+            Tuple.Create<Action<SQLMonitor>, string>(m => FormDriver.Type(m, "CPUWarningValue", "80"), "CPU Utilization\n\nCritical value should be greater than Warning value"),
+            Tuple.Create<Action<SQLMonitor>, string>(m => FormDriver.Type(m, "FreePagesCriticalValue", "700"), "Free Pages\n\nCritical value should be lesser than Warning value"),
+            Tuple.Create<Action<SQLMonitor>, string>(m => FormDriver.Type(m, "RefreshValue", "4"), "Refresh Interval should be 5 to 60 Minutes"),
+        };
+        var said = FormDriver.AnswerMessages();
+        var monitor = FormDriver.Start();
+        foreach (var check in checks)
+        {
+            FormDriver.Call(monitor, "LoadlastValues");
+            if (check.Item2 != null) FormDriver.FillBothServers(monitor);
+            check.Item1(monitor);
+            said.Clear();
+            FormDriver.Click(monitor, "SubmitButton_Click");
+            FormDriver.PumpUntil(() => said.Count > 0);
+            Assert.Equal(check.Item2 ?? "Enter Servers to Monitor", said[0]);
+            Assert.Null(FormDriver.Get<System.Threading.Thread>(monitor, "connectThread1"));
+        }
+        Assert.False(File.Exists(FormDriver.SettingsFile));
+        FormDriver.Close(monitor);
+    }
+
+    [Fact]
+    public void FailuresAreToldOnTheStatusLineAndInAMessage()
+    {
+        var said = FormDriver.AnswerMessages();
+        var monitor = FormDriver.Start();
+        var status = new List<string>();
+        FormDriver.Get<Label>(monitor, "StatusLabel").TextChanged += (sender, e) => status.Add(((Label)sender).Text);
+        FormDriver.FillBothServers(monitor);
+        FormDriver.Type(monitor, "Server2MachineNameValue", "");
+        FormDriver.Type(monitor, "Server1PasswordValue", "wrong");
+        FormDriver.Click(monitor, "SubmitButton_Click");
+        FormDriver.WaitForServers(monitor);
+        FormDriver.Type(monitor, "Server1MachineNameValue", "NOSUCHHOST");
+        FormDriver.Click(monitor, "SubmitButton_Click");
+        FormDriver.WaitForServers(monitor);
+
+        Assert.Equal(new[] { "Failed to Connect : SQLPROD01\n\nError Information : Access is denied. ",
+                             "Failed to Connect : NOSUCHHOST\n\nError Information : The RPC server is unavailable. " }, said);
+        Assert.Contains("Connection Failed : SQLPROD01", status);
+        Assert.Contains("Connection Failed : NOSUCHHOST", status);
+        Assert.Equal("", status.Last());
+        Assert.Null(monitor.Sql1Hash);
+        Assert.Equal(0, monitor.MainTreeView.Nodes.Count);
+        FormDriver.Close(monitor);
+    }
+
+    [Fact]
+    public void RestartReadsTheSavedSettingsAndConnectsAtOnce()
+    {
+        var said = FormDriver.AnswerMessages();
+        var monitor = FormDriver.Start(SavedSettings);
+        FormDriver.WaitForServers(monitor);
+
+        Assert.Empty(said);
+        Assert.Equal("20", FormDriver.Get<TextBox>(monitor, "RefreshValue").Text);
+        Assert.Equal("Dev#2014", FormDriver.Get<TextBox>(monitor, "Server2PasswordValue").Text);
+        Assert.Equal(new[] { "SQLPROD01", "SQLDEV02" }, monitor.MainTreeView.Nodes.Cast<TreeNode>().Select(node => node.Text));
+        Assert.Equal("sqlprod01", monitor.Sql1Hash["ServerName"]);
+        Assert.Equal("Microsoft SQL Server 2014", monitor.Sql2Hash["SQLVersion"]);
+        FormDriver.Close(monitor);
+    }
+
+    [Fact]
+    public void DetailsShowTheFiguresUnitsAndAlertsOfTheSelectedServer()
+    {
+        var monitor = FormDriver.Start(SavedSettings);
+        FormDriver.WaitForServers(monitor);
+        // distinct icons, so that the tree's copies tell which one each alert chose
+        var icons = new Dictionary<string, Color> { { "RedStatus", Color.Red }, { "OrangeStatus", Color.Blue }, { "GreenStatus", Color.Lime } };
+        foreach (var icon in icons)
+        {
+            var image = new Bitmap(14, 14);
+            using (var g = Graphics.FromImage(image)) g.Clear(icon.Value);
+            typeof(SQLMonitor).GetField(icon.Key, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(monitor, image);
+        }
+        monitor.ConfigHash["CpuCritic"] = 90;
+        FormDriver.Click(monitor, "detailsTitle_Click");
+        FormDriver.PumpUntil(() => true);
+
+        Assert.Equal("sqlprod01", FormDriver.Get<Label>(monitor, "ServerNameValue").Text);
+        Assert.Equal("85", FormDriver.Get<Label>(monitor, "CPUValue").Text);
+        Assert.Equal("512", FormDriver.Get<Label>(monitor, "NetworkRXValue").Text);
+        Assert.Equal("KB/sec", FormDriver.Get<Label>(monitor, "NetworkRXUnit").Text);
+        Func<int, Color> treeIcon = index => ((Bitmap)monitor.imglist.Images[index]).GetPixel(7, 7);
+        Assert.Equal(Color.Blue.ToArgb(), treeIcon(1).ToArgb());   // CPU 85 between warning 60 and critical 90
+        Assert.Equal(Color.Red.ToArgb(), treeIcon(2).ToArgb());      // page reads 95 past critical 90
+        Assert.Equal(Color.Red.ToArgb(), treeIcon(5).ToArgb());      // memory 88.25 past critical 80
+        Assert.Equal(Color.Red.ToArgb(), treeIcon(8).ToArgb());      // the SQL agent is stopped
+
+        // the second database's panel opens and closes
+        monitor.MainTreeView.SelectedNode = monitor.MainTreeView.Nodes[0].Nodes[2];
+        Assert.False(monitor.Sql1.IndividualDBTextPanel[1].Visible);
+        monitor.IndividualDBControl_Click(monitor.Sql1.IndividualDBTitlePanel[1], EventArgs.Empty);
+        Assert.True(monitor.Sql1.IndividualDBTextPanel[1].Visible);
+        Assert.Equal("msdb", monitor.Sql1.IndividualDBNameLabel[2].Text);
+        monitor.IndividualDBControl_Click(monitor.Sql1.IndividualDBTitlePanel[1], EventArgs.Empty);
+        Assert.False(monitor.Sql1.IndividualDBTextPanel[1].Visible);
         FormDriver.Close(monitor);
     }
 }
