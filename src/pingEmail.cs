@@ -125,9 +125,11 @@ namespace SQLServerMonitor
                 int port = SmtpPortValue.Text.Trim() == string.Empty ? 25 : Convert.ToInt32(SmtpPortValue.Text.Trim());
                 using (MailMessage mail = new MailMessage(FromValue.Text.Trim(), ToValue.Text.Trim(), SubjectValue.Text, MessageValue.Text))
                 using (SmtpClient client = new SmtpClient(SmtpServerValue.Text.Trim(), port))
+                using (Attachment report = attachmentPath != null ? new Attachment(attachmentPath) : null)
                 {
-                    if (attachmentPath != null)
-                        mail.Attachments.Add(new Attachment(attachmentPath));
+                    // the attachment is released here, as Mono's MailMessage does not release it
+                    if (report != null)
+                        mail.Attachments.Add(report);
                     client.Send(mail);
                 }
                 File.WriteAllLines(valuesFile, new[] { SmtpServerValue.Text.Trim(), SmtpPortValue.Text.Trim(), FromValue.Text.Trim(), ToValue.Text.Trim(), SubjectValue.Text });

@@ -9,7 +9,7 @@ using Xunit;
 
 public class MonitorFormTests
 {
-    static readonly string[] SavedSettings =
+    internal static readonly string[] SavedSettings =
     {
         "Settings:60:80:60:80:60:80:80:90:80:90:650:600:2000:2100:95:90:20",
         "Host1:SQLPROD01:null:null:monitor:" + SQLMonitor.Encrypt("Pr0d!pass"),
@@ -145,6 +145,127 @@ public class MonitorFormTests
         Assert.Equal("msdb", monitor.Sql1.IndividualDBNameLabel[2].Text);
         monitor.IndividualDBControl_Click(monitor.Sql1.IndividualDBTitlePanel[1], EventArgs.Empty);
         Assert.False(monitor.Sql1.IndividualDBTextPanel[1].Visible);
+        FormDriver.Close(monitor);
+    }
+
+    [Fact]
+    public void DashboardColoursEachFigureByItsLimits()
+    {
+        var monitor = FormDriver.Start(SavedSettings);
+        FormDriver.WaitForServers(monitor);
+        FormDriver.Click(monitor, "DashBoard_Click");
+        Image red = FormDriver.Get<Image>(monitor, "DashboardRedStatus");
+        Image orange = FormDriver.Get<Image>(monitor, "DashboardOrangeStatus");
+        Image green = FormDriver.Get<Image>(monitor, "DashboardGreenStatus");
+        Func<string, Image> light = name => FormDriver.Get<PictureBox>(monitor, name).Image;
+
+        Assert.Same(red, light("cpu1Statusindicator"));           // 85 past critical 80
+        Assert.Same(orange, light("memory1Statusindicator"));     // 75 past warning 60
+        Assert.Same(green, light("disk1Statusindicator"));        // 45 under warning 60
+        Assert.Same(orange, light("FreePages1Statusindicator"));  // 620 under warning 650: fewer is worse
+        Assert.Same(red, light("FreePages2Statusindicator"));     // 550 under critical 600
+        Assert.Same(orange, light("BufferCache1Statusindicator")); // 92 under warning 95
+        Assert.Same(green, light("BufferCache2Statusindicator")); // 99
+        Assert.Same(red, light("SQLCache2Statusindicator"));      // 2200 past critical 2100
+        Assert.Equal("85  %", FormDriver.Get<Label>(monitor, "Dashboardserver1CpuUsageValue").Text);
+        Assert.Equal(new Size(135, 60), FormDriver.Get<ChartDirector.WinChartViewer>(monitor, "dashboardServer2MemoryChart").Image.Size);
+        Assert.Contains("title='Free  : 55%'", FormDriver.Get<ChartDirector.WinChartViewer>(monitor, "dashboardServer1DiskChart").ImageMap);
+        Assert.True(FormDriver.Get<Panel>(monitor, "DashboardPanel").Visible);
+        FormDriver.Close(monitor);
+    }
+
+    [Fact]
+    public void RefreshButtonAndTimerReadTheServersAgain()
+    {
+        var monitor = FormDriver.Start(SavedSettings);
+        FormDriver.WaitForServers(monitor);
+        var status = new List<string>();
+        var statusLabel = FormDriver.Get<Label>(monitor, "StatusLabel");
+        statusLabel.TextChanged += (sender, e) => status.Add(statusLabel.Text);
+        FormDriver.PumpUntil(() => statusLabel.Text == "");
+        var first = monitor.Sql1Hash;
+
+        FormDriver.Click(monitor, "RefreshButtonPictBox_Click");
+        FormDriver.WaitForServers(monitor);
+        FormDriver.PumpUntil(() => statusLabel.Text == "");
+        var refreshed = monitor.Sql2Hash;
+        FormDriver.Click(monitor, "RefreshTimer_Tick");
+        FormDriver.WaitForServers(monitor);
+
+        Assert.NotSame(first, monitor.Sql1Hash);
+        Assert.NotSame(refreshed, monitor.Sql2Hash);
+        Assert.Equal("85", monitor.Sql1Hash["CPU"]);
+        Assert.Equal(2, status.Count(line => line == "Refresh Success : SQLPROD01"));
+        Assert.Equal(20 * 60000, FormDriver.Get<Timer>(monitor, "RefreshTimer").Interval);
+        FormDriver.Close(monitor);
+    }
+
+    [Fact]
+    public void FirstStartDiscoversTheServersAndPickingFillsTheSettings()
+    {
+        var monitor = FormDriver.Start();
+        var discovery = FormDriver.Get<DiscoverSQL>(monitor, "sqldisc");
+        FormDriver.PumpUntil(() => discovery.SqlTreeView.Nodes.Count == 3);
+
+        var found = discovery.SqlTreeView.Nodes.Cast<TreeNode>().ToDictionary(node => (string)node.Tag, node => discovery.discoverSQLServersVersionHash[node.Tag]);
+        Assert.Equal("MsSql 2012", found["sqlprod01"]);
+        Assert.Equal("MsSql 2014", found["sqldev02"]);
+        Assert.Equal("MsSql 2012", found[SystemInformation.ComputerName.ToLower()]);
+        foreach (TreeNode node in discovery.SqlTreeView.Nodes)
+            node.Checked = (string)node.Tag != SystemInformation.ComputerName.ToLower();
+        FormDriver.Click(monitor, "DiscoverySubmit_Click");
+        var picked = new[] { "Server1MachineNameValue", "Server2MachineNameValue" }.Select(name => FormDriver.Get<TextBox>(monitor, name).Text);
+        Assert.Equal(new[] { "sqldev02", "sqlprod01" }, picked.OrderBy(name => name));
+        Assert.False(discovery.DiscoverSQLPanel.Visible);
+
+        string none = Path.Combine(Path.GetTempPath(), "no-machines");
+        Directory.CreateDirectory(none);
+        Environment.SetEnvironmentVariable("STANDIN_MACHINES", none);
+        try
+        {
+            FormDriver.Call(monitor, "getDiscoveryPopup");
+            discovery = FormDriver.Get<DiscoverSQL>(monitor, "sqldisc");
+            FormDriver.PumpUntil(() => discovery.LoadingLabel.Text == "No Servers found");
+            Assert.Equal(0, discovery.SqlTreeView.Nodes.Count);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("STANDIN_MACHINES", null);
+        }
+        FormDriver.Close(monitor);
+    }
+
+    [Fact]
+    public void TitleBarDragsAndCloses()
+    {
+        var said = FormDriver.AnswerMessages();
+        var monitor = FormDriver.Start(SavedSettings);
+        FormDriver.WaitForServers(monitor);
+        var start = monitor.Location;
+        Cursor.Position = new Point(start.X + 100, start.Y + 10);
+        FormDriver.Call(monitor, "HeaderPanel_MouseDown", monitor, new MouseEventArgs(MouseButtons.Left, 1, 100, 10, 0));
+        Cursor.Position = new Point(start.X + 140, start.Y + 35);
+        FormDriver.Call(monitor, "HeaderPanel_MouseMove", monitor, new MouseEventArgs(MouseButtons.Left, 0, 140, 35, 0));
+        FormDriver.Call(monitor, "HeaderPanel_MouseUp", monitor, new MouseEventArgs(MouseButtons.Left, 1, 140, 35, 0));
+        Assert.Equal(new Point(start.X + 40, start.Y + 25), monitor.Location);
+
+        FormDriver.Click(monitor, "CloseButtonPictBox_Click");
+        Assert.True(monitor.IsDisposed || !monitor.Visible);
+        Assert.Empty(said);
+    }
+
+    [Fact]
+    public void LinksThatFindNoBrowserOrMailProgramSaySo()
+    {
+        var said = FormDriver.AnswerMessages();
+        var monitor = FormDriver.Start(SavedSettings);
+        FormDriver.WaitForServers(monitor);
+        FormDriver.Click(monitor, "HelpButtonPictBox_Click");
+        FormDriver.Click(monitor, "SupportTitleLabel_Click");
+        FormDriver.PumpUntil(() => said.Count == 2);
+
+        Assert.Equal("Error in launching the browser", said[0]);
+        Assert.Equal("Error in launching the mail client \r\n Please send your support to freetools-support@vendor.example", said[1]);
         FormDriver.Close(monitor);
     }
 }
