@@ -268,4 +268,20 @@ public class MonitorFormTests
         Assert.Equal("Error in launching the mail client \r\n Please send your support to freetools-support@vendor.example", said[1]);
         FormDriver.Close(monitor);
     }
+
+    [Fact]
+    public void ASecondCopyIsTurnedAway()
+    {
+        var first = new SQLServerMonitor.Mutex(false, "Global\\" + typeof(SQLMonitor).Assembly.GetType().GUID);
+        Assert.True(first.WaitOne(0, false));
+        var main = typeof(SQLMonitor).Assembly.GetType("SQLServerMonitor.Program").GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        var second = new System.Threading.Thread(() => main.Invoke(null, null));
+        second.Start();
+        Form told = null;
+        FormDriver.PumpUntil(() => (told = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm")) != null);
+        told.Invoke(new Action(told.Close));
+        Assert.True(second.Join(10000));
+        Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), form => form is SQLMonitor);
+        first.Dispose();
+    }
 }
