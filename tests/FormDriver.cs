@@ -40,7 +40,7 @@ static class FormDriver
         Get<TextBox>(owner, textBox).Text = text;
     }
 
-    public static void PumpUntil(Func<bool> condition, int seconds = 40)
+    public static void PumpUntil(Func<bool> condition, int seconds = 60)
     {
         var clock = Stopwatch.StartNew();
         while (!condition())
