@@ -169,19 +169,19 @@ namespace PdfSharp.Drawing
     {
         readonly Graphics gdi;
         readonly core::PdfSharp.Drawing.XGraphics pdf;
-        public XSize PageSize { get; private set; }
 
-        XGraphics(Graphics gdi, core::PdfSharp.Drawing.XGraphics pdf, XSize size) { this.gdi = gdi; this.pdf = pdf; PageSize = size; }
+        XGraphics(Graphics gdi, core::PdfSharp.Drawing.XGraphics pdf) { this.gdi = gdi; this.pdf = pdf; }
 
+        /// <summary>The page is drawn in points whatever its size, as on a PDF page.</summary>
         public static XGraphics FromGraphics(Graphics graphics, XSize size)
         {
             graphics.PageUnit = GraphicsUnit.Point;
-            return new XGraphics(graphics, null, size);
+            return new XGraphics(graphics, null);
         }
 
         public static XGraphics FromPdfPage(PdfPage page)
         {
-            return new XGraphics(null, core::PdfSharp.Drawing.XGraphics.FromPdfPage(page.Inner), new XSize(page.Width, page.Height));
+            return new XGraphics(null, core::PdfSharp.Drawing.XGraphics.FromPdfPage(page.Inner));
         }
 
         public void DrawRectangle(XBrush brush, double x, double y, double width, double height)

@@ -60,8 +60,6 @@ namespace System.Management
             machineName = m.Success && m.Groups[1].Value != "." ? m.Groups[1].Value : null;
         }
 
-        public bool IsConnected { get { return Machine != null; } }
-
         public void Connect()
         {
             string file = FindMachineFile(machineName ?? "localhost");
@@ -92,19 +90,18 @@ namespace System.Management
 
         internal JObject Section(string name)
         {
-            if (!IsConnected) Connect();
+            if (Machine == null) Connect();
             return Machine[name] as JObject ?? new JObject();
         }
     }
 
     public class PropertyData
     {
-        public string Name { get; private set; }
         public object Value { get; set; }
-        internal PropertyData(string name, object value) { Name = name; Value = value; }
+        internal PropertyData(object value) { Value = value; }
     }
 
-    public class PropertyDataCollection : IEnumerable
+    public class PropertyDataCollection
     {
         readonly Dictionary<string, PropertyData> items = new Dictionary<string, PropertyData>(StringComparer.OrdinalIgnoreCase);
 
@@ -122,11 +119,8 @@ namespace System.Management
         {
             PropertyData p;
             if (items.TryGetValue(name, out p)) p.Value = value;
-            else items[name] = new PropertyData(name, value);
+            else items[name] = new PropertyData(value);
         }
-
-        public int Count { get { return items.Count; } }
-        public IEnumerator GetEnumerator() { return items.Values.GetEnumerator(); }
     }
 
     public class ManagementBaseObject
