@@ -52,8 +52,11 @@ static class FormDriver
         }
     }
 
-    /// <summary>Closes each message box the program opens on this thread, keeping what it said.</summary>
-    public static List<string> AnswerMessages()
+    /// <summary>
+    /// Closes each message box the program opens on this thread, keeping what it said; with OK, its
+    /// OK button closes it.
+    /// </summary>
+    public static List<string> AnswerMessages(DialogResult answer = DialogResult.Cancel)
     {
         // an earlier test's answerer would take this test's boxes
         if (answerer != null) answerer.Dispose();
@@ -67,7 +70,8 @@ static class FormDriver
             if (box == null) return;
             answered.Add(box);
             said.Add(Get<Label>(box, "MessageLabel").Text);
-            box.Close();
+            if (answer == DialogResult.OK) Get<Button>(box, "MessageOKButton").PerformClick();
+            else box.Close();
         };
         timer.Start();
         return said;

@@ -270,6 +270,29 @@ public class MonitorFormTests
     }
 
     [Fact]
+    public void TheCloseIconRemovesAServerOnceConfirmed()
+    {
+        var monitor = FormDriver.Start(SavedSettings);
+        FormDriver.WaitForServers(monitor);
+        TreeNode server1 = monitor.MainTreeView.Nodes[0];
+        int closeBand = (int)FormDriver.Call(monitor, "getRelativeWidth", 180);
+        Action clickClose = () => FormDriver.Call(monitor, "MainTreeView_NodeMouseClick", monitor.MainTreeView, new TreeNodeMouseClickEventArgs(server1, MouseButtons.Left, 1, closeBand, server1.Bounds.Y + 2));
+
+        var asked = FormDriver.AnswerMessages(DialogResult.Cancel);
+        clickClose();
+        Assert.Equal(new[] { "Do you want to delete the server?" }, asked);
+        Assert.Equal(2, monitor.MainTreeView.Nodes.Count);
+
+        FormDriver.AnswerMessages(DialogResult.OK);
+        clickClose();
+        Assert.Equal(new[] { "SQLDEV02" }, monitor.MainTreeView.Nodes.Cast<TreeNode>().Select(node => node.Text));
+        Assert.Same(monitor.MainTreeView.Nodes[0], monitor.MainTreeView.SelectedNode);
+        Assert.DoesNotContain("SQLPROD01", File.ReadAllText(FormDriver.SettingsFile));
+        Assert.Contains("Host2:SQLDEV02:SQLEXPRESS", File.ReadAllText(FormDriver.SettingsFile));
+        FormDriver.Close(monitor);
+    }
+
+    [Fact]
     public void ASecondCopyIsTurnedAway()
     {
         var first = new SQLServerMonitor.Mutex(false, "Global\\" + typeof(SQLMonitor).Assembly.GetType().GUID);
