@@ -178,9 +178,7 @@ namespace System.Management
         {
             Match m = Wql.Match(query.QueryString);
             if (!m.Success) throw new ManagementException("Invalid query ");
-            JArray instances = scope.Section("classes").Properties()
-                .Where(p => string.Equals(p.Name, m.Groups["class"].Value, StringComparison.OrdinalIgnoreCase))
-                .Select(p => (JArray)p.Value).FirstOrDefault();
+            JArray instances = (JArray)scope.Section("classes").GetValue(m.Groups["class"].Value, StringComparison.OrdinalIgnoreCase);
             if (instances == null) throw new ManagementException("Invalid class ");
             string select = m.Groups["select"].Value;
             List<string> selected = select == "*" ? null : select.Split(',').Select(s => s.Trim()).ToList();
