@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using SQLServerMonitor;
 using System.Threading;
+using System.Runtime.InteropServices;
 
 namespace SQLServerMonitor
 {
@@ -20,7 +21,7 @@ namespace SQLServerMonitor
             Assembly currentlyExecutingAssembly = Assembly.GetExecutingAssembly();
             // The Global prefix puts the mutex name in the machine-wide namespace, so a second
             // copy started from another session is detected too.
-            Mutex m = new Mutex(false, "Global\\" + currentlyExecutingAssembly.GetType().GUID.ToString());
+            Mutex m = new Mutex(false, "Global\\" + ((GuidAttribute)currentlyExecutingAssembly.GetCustomAttributes(typeof(GuidAttribute), false)[0]).Value);
             try
             {
                 // A zero timeout checks ownership without waiting; if another process holds the

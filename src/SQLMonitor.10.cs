@@ -411,7 +411,6 @@ using Newtonsoft.Json;
                 try
                 {
 
-                    ServicesListPanel.Hide();
                     // When called from a worker thread, the method re-enters itself on the UI
                     // thread through Invoke. Invoke blocks until that run finishes. All the panel
                     // work below therefore happens only in the UI-thread pass.
@@ -425,6 +424,7 @@ using Newtonsoft.Json;
                     }
                     else
                     {
+                        ServicesListPanel.Hide();
                         // The per-server text panels are hidden before each refresh, so a stale
                         // database view does not stay visible. Each one is shown again below only
                         // when its database node is selected.

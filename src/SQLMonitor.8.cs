@@ -160,9 +160,17 @@ namespace SQLServerMonitor
         /// </summary>
         public void Server1_ConnectionSuccess()
         {
+            bool held = false;
             try
             {
-                hashMutex.WaitOne();
+                // Raised on the worker thread: the callback runs on the UI thread, which owns the
+                // controls it changes.
+                if (InvokeRequired)
+                {
+                    Invoke(new CoreDBdetails.ConnectionSuccess(Server1_ConnectionSuccess));
+                    return;
+                }
+                held = hashMutex.WaitOne();
                 testCount++;
                 if (testCount == machineCount)
                 {
@@ -289,7 +297,6 @@ namespace SQLServerMonitor
                 detailsTitle.Image = Properties.Resources.detail_click1_18x18;
                 SettingsTitle.Image = Properties.Resources.settingTitle_click;
                 communityLabel.Image = Properties.Resources.fourm_click;
-                hashMutex.ReleaseMutex();
             }
             catch (ThreadAbortException)
             {
@@ -298,14 +305,26 @@ namespace SQLServerMonitor
             {
                 CustomMessage(ex.Message.ToString() + "Exception in Server1 Connection Success");
             }
+            finally
+            {
+                if (held) hashMutex.ReleaseMutex();
+            }
 
         }
 
         public void Server2_ConnectionSuccess()
         {
+            bool held = false;
             try
             {
-                hashMutex.WaitOne();
+                // Raised on the worker thread: the callback runs on the UI thread, which owns the
+                // controls it changes.
+                if (InvokeRequired)
+                {
+                    Invoke(new CoreDBdetails.ConnectionSuccess(Server2_ConnectionSuccess));
+                    return;
+                }
+                held = hashMutex.WaitOne();
                 testCount++;
                 if (testCount == machineCount)
                 {
@@ -422,7 +441,6 @@ namespace SQLServerMonitor
                 detailsTitle.Image = Properties.Resources.detail_click1_18x18;
                 SettingsTitle.Image = Properties.Resources.settingTitle_click;
                 communityLabel.Image = Properties.Resources.fourm_click;
-                hashMutex.ReleaseMutex();
 
             }
             catch (ThreadAbortException)
@@ -431,6 +449,10 @@ namespace SQLServerMonitor
             catch (Exception ex)
             {
                 CustomMessage(ex.Message.ToString() + "Exception in Server2 Connection Success");
+            }
+            finally
+            {
+                if (held) hashMutex.ReleaseMutex();
             }
         }
 
@@ -711,9 +733,8 @@ namespace SQLServerMonitor
 
                 }
 
-                // The first table stored goes to the "SQL1" slot and any later one to "SQL2",
-                // whichever server it came from.
-                if (MainHash["SQL1"] == null)
+                // Each server's table goes to its own slot.
+                if (enableReport == 1)
                     MainHash["SQL1"] = dthash;
                 else
                     MainHash["SQL2"] = dthash;

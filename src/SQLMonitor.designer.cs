@@ -27,7 +27,6 @@ namespace SQLServerMonitor
 			try
 			{
 				string filename = Application.StartupPath + @"\sd.sdf";
-				StreamWriter objsw = new StreamWriter(filename);
 				StringBuilder strdata = new StringBuilder();
 
 				strdata.Append("Settings:");
@@ -126,6 +125,7 @@ namespace SQLServerMonitor
 						strdata.Append("null");
 				}
 
+				StreamWriter objsw = new StreamWriter(filename);
 				objsw.Write(strdata.ToString());
                 objsw.Close();
 
@@ -154,46 +154,9 @@ namespace SQLServerMonitor
                     "The String to be encrypted should not be null");
             }
 
-            // Create a Memory Stream Object.
-            MemoryStream objmemorystream = new MemoryStream();
-
-            // Initialize a new instance of DESCryptoServiceProvider.
-            // This class computes the DES encryption.
-            DESCryptoServiceProvider objdescryptoservprovider =
-                new DESCryptoServiceProvider();
-
-            // Initialize a new instance of CryptoStream using the
-            // specified stream, crypto transformation, and mode.
-            // This class defines a stream that links data streams
-            // to cryptographic transformations.
-            CryptoStream objcryptostream = new CryptoStream(
-                objmemorystream,
-                objdescryptoservprovider.CreateEncryptor(bytes, bytes),
-                CryptoStreamMode.Write);
-
-            // Initialize a new instance of StreamWriter using the
-            // specified stream.
-            // This class implements a TextWriter for writing
-            // characters to stream in a particular encoding.
-            StreamWriter objstreamwriter = new StreamWriter(objcryptostream);
-
-            // Write the contents of the Original String to the
-            // current Stream using the StreamWriter.
-            objstreamwriter.Write(OriginalString);
-
-            // Clear all objstreamwriter buffers and cause any buffered
-            // data to be written to the underlying Stream.
-            objstreamwriter.Flush();
-
-            // Update the underlying data source or repository with
-            // the current status of the buffer and clear the buffer.
-            objcryptostream.FlushFinalBlock();
-
-            objstreamwriter.Flush();
-
-            // Return the string converted from the binary stream
-            // using the base 64 encoding.
-            return Convert.ToBase64String(objmemorystream.GetBuffer(), 0, (int)objmemorystream.Length);
+            // DPAPI: only this user on this machine can read the password back, and the program
+            // holds no key for it.
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(OriginalString), null, DataProtectionScope.CurrentUser));
         }
 
         public bool ReadFromFile()
@@ -355,6 +318,15 @@ namespace SQLServerMonitor
             {
                 throw new ArgumentNullException(
                     "The crypted string should not be null");
+            }
+
+            // A password saved with DPAPI; one saved before, with the fixed DES key, is read below.
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(cryptedString), null, DataProtectionScope.CurrentUser));
+            }
+            catch (CryptographicException)
+            {
             }
 
             // Initialize a new instance of DESCryptoServiceProvider.

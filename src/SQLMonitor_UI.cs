@@ -185,7 +185,13 @@ namespace SQLServerMonitor
 
 
                 // The table is cleared and rebuilt on every refresh. Row 0 holds the three header
-                // labels, and services take rows 1 through Count.
+                // labels, and services take rows 1 through Count. The old labels and the fonts
+                // made for them are disposed.
+                foreach (Control old in ServicesListTLP.Controls.Cast<Control>().ToList())
+                {
+                    if (old.Font != ServicesListTLP.Font) old.Font.Dispose();
+                    old.Dispose();
+                }
                 ServicesListTLP.Controls.Clear();
                 ServicesListTLP.RowStyles.Clear();
                 ServicesListTLP.RowStyles.Add(new RowStyle(SizeType.Absolute, 30));
@@ -255,9 +261,9 @@ namespace SQLServerMonitor
                     }
                     this.ServicesListTLP.RowStyles.Add(new RowStyle(SizeType.Absolute, 27));
                 }
-                // Each row is sized at 26 pixels here, with one extra row for the header and 15
-                // pixels of slack. For example, 4 services give 26 * 5 + 15 = 145 pixels.
-                ServicesListTLP.Height = (26 * (SrvList.Count + 1)) + 15;
+                // The 30-pixel header row and 27 pixels for each service, with 15 pixels of slack.
+                // For example, 4 services give 30 + 27 * 4 + 15 = 153 pixels.
+                ServicesListTLP.Height = 30 + (27 * SrvList.Count) + 15;
 
                 // When the table is taller than its host panel, the panel shows a vertical
                 // scrollbar. Taking 18 pixels off the width keeps the State column from sitting
@@ -303,8 +309,7 @@ namespace SQLServerMonitor
 
         /// <summary>
         /// Image slot 4 belongs to the first server and slot 8 to the second, matching by reference
-        /// against Sql1Hash. The icon is only ever set to red here. When ServicesStatus is true,
-        /// the slot keeps whatever image it already had.
+        /// against Sql1Hash. The icon is red when ServicesStatus is false and green otherwise.
         /// </summary>
         public void showServicesAlerts(Hashtable SqlHash)
         {
@@ -320,6 +325,14 @@ namespace SQLServerMonitor
                 {
                     imglist.Images[8] = RedStatus;
                 }
+            }
+            else if (SqlHash == Sql1Hash)
+            {
+                imglist.Images[4] = GreenStatus;
+            }
+            else
+            {
+                imglist.Images[8] = GreenStatus;
             }
         }
         /// <summary>
@@ -524,6 +537,23 @@ namespace SQLServerMonitor
                                 imglist.Images[1] = OrangeStatus;
                             else if (sql2Node.Index == 1)
                                 imglist.Images[5] = OrangeStatus;
+                        }
+                    }
+                    else
+                    {
+                        if (SqlHash == Sql1Hash)
+                        {
+                            if (sql1Node.Index == 0)
+                                imglist.Images[1] = GreenStatus;
+                            else if (sql1Node.Index == 1)
+                                imglist.Images[5] = GreenStatus;
+                        }
+                        if (SqlHash == Sql2Hash)
+                        {
+                            if (sql2Node.Index == 0)
+                                imglist.Images[1] = GreenStatus;
+                            else if (sql2Node.Index == 1)
+                                imglist.Images[5] = GreenStatus;
                         }
                     }
                 }
@@ -738,10 +768,17 @@ namespace SQLServerMonitor
         public void StatusUpdate(string msg)
         {
             // The workers call this from their own threads; the status line is laid out on the UI
-            // thread, and the worker goes on without waiting for it.
+            // thread, and the worker goes on without waiting for it. A worker stopped by the close
+            // button still clears its status, when the window may be gone.
             if (InvokeRequired)
             {
-                BeginInvoke(new CoreDBdetails.UpdateStatus(StatusUpdate), new object[] { msg });
+                try
+                {
+                    BeginInvoke(new CoreDBdetails.UpdateStatus(StatusUpdate), new object[] { msg });
+                }
+                catch (InvalidOperationException)
+                {
+                }
                 return;
             }
             DownloadMorefreetoolsLink.Hide();

@@ -3,6 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text;
+using Thread = System.Threading.Thread;
 using System.Windows.Forms;
 using SQLServerMonitor;
 using Xunit;
@@ -12,7 +16,8 @@ public class MonitorFormTests
     internal static readonly string[] SavedSettings =
     {
         "Settings:60:80:60:80:60:80:80:90:80:90:650:600:2000:2100:95:90:20",
-        "Host1:SQLPROD01:null:null:monitor:" + SQLMonitor.Encrypt("Pr0d!pass"),
+        // saved before DPAPI, with the DES key: such a file is still read
+        "Host1:SQLPROD01:null:null:monitor:OjfL6/ut70CmUZD3gZ/emQ==",
         "Host2:SQLDEV02:SQLEXPRESS:null:dbadmin:" + SQLMonitor.Encrypt("Dev#2014"),
     };
 
@@ -36,6 +41,7 @@ public class MonitorFormTests
         Assert.StartsWith("Host2:SQLDEV02:SQLEXPRESS:null:dbadmin:", saved[2]);
         Assert.DoesNotContain("Pr0d!pass", saved[1]);
         Assert.Equal("Pr0d!pass", SQLMonitor.Decrypt(saved[1].Split(':')[5]));
+        Assert.Equal("Dev#2014", Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(saved[2].Split(':')[5]), null, DataProtectionScope.CurrentUser)));
         FormDriver.Close(monitor);
     }
 
@@ -104,6 +110,7 @@ public class MonitorFormTests
         Assert.Empty(said);
         Assert.Equal("20", FormDriver.Get<TextBox>(monitor, "RefreshValue").Text);
         Assert.Equal("Dev#2014", FormDriver.Get<TextBox>(monitor, "Server2PasswordValue").Text);
+        Assert.Equal("Pr0d!pass", FormDriver.Get<TextBox>(monitor, "Server1PasswordValue").Text);
         Assert.Equal(new[] { "SQLPROD01", "SQLDEV02" }, monitor.MainTreeView.Nodes.Cast<TreeNode>().Select(node => node.Text));
         Assert.Equal("sqlprod01", monitor.Sql1Hash["ServerName"]);
         Assert.Equal("Microsoft SQL Server 2014", monitor.Sql2Hash["SQLVersion"]);
@@ -136,6 +143,13 @@ public class MonitorFormTests
         Assert.Equal(Color.Red.ToArgb(), treeIcon(2).ToArgb());      // page reads 95 past critical 90
         Assert.Equal(Color.Red.ToArgb(), treeIcon(5).ToArgb());      // memory 88.25 past critical 80
         Assert.Equal(Color.Red.ToArgb(), treeIcon(8).ToArgb());      // the SQL agent is stopped
+        // figures back under their limits turn the icons green again
+        monitor.ConfigHash["CpuWarn"] = 86;
+        monitor.ConfigHash["MemoryWarn"] = 76;
+        monitor.Sql2Hash["ServicesStatus"] = true;
+        FormDriver.Click(monitor, "detailsTitle_Click");
+        Assert.Equal(Color.Lime.ToArgb(), treeIcon(1).ToArgb());
+        Assert.Equal(Color.Lime.ToArgb(), treeIcon(8).ToArgb());
 
         // the second database's panel opens and closes
         monitor.MainTreeView.SelectedNode = monitor.MainTreeView.Nodes[0].Nodes[2];
@@ -184,6 +198,9 @@ public class MonitorFormTests
         statusLabel.TextChanged += (sender, e) => status.Add(statusLabel.Text);
         FormDriver.PumpUntil(() => statusLabel.Text == "");
         var first = monitor.Sql1Hash;
+        Control oldRow = FormDriver.Get<TableLayoutPanel>(monitor, "ServicesListTLP").Controls[3];
+        var changedOn = new List<Thread>();
+        FormDriver.Get<PictureBox>(monitor, "MakeReportPictBox").EnabledChanged += (sender, e) => changedOn.Add(Thread.CurrentThread);
 
         FormDriver.Click(monitor, "RefreshButtonPictBox_Click");
         FormDriver.WaitForServers(monitor);
@@ -195,6 +212,11 @@ public class MonitorFormTests
         Assert.NotSame(first, monitor.Sql1Hash);
         Assert.NotSame(refreshed, monitor.Sql2Hash);
         Assert.Equal("85", monitor.Sql1Hash["CPU"]);
+        Assert.Same(monitor.Sql1Hash, monitor.MainHash["SQL1"]);
+        Assert.Same(monitor.Sql2Hash, monitor.MainHash["SQL2"]);
+        Assert.True(oldRow.IsDisposed);
+        Assert.NotEmpty(changedOn);
+        Assert.All(changedOn, thread => Assert.Same(Thread.CurrentThread, thread));   // the workers' news is shown on the form's thread
         Assert.Equal(2, status.Count(line => line == "Refresh Success : SQLPROD01"));
         Assert.Equal(20 * 60000, FormDriver.Get<Timer>(monitor, "RefreshTimer").Interval);
         FormDriver.Close(monitor);
@@ -289,15 +311,27 @@ public class MonitorFormTests
         Assert.Same(monitor.MainTreeView.Nodes[0], monitor.MainTreeView.SelectedNode);
         Assert.DoesNotContain("SQLPROD01", File.ReadAllText(FormDriver.SettingsFile));
         Assert.Contains("Host2:SQLDEV02:SQLEXPRESS", File.ReadAllText(FormDriver.SettingsFile));
+
+        // a success that server 1's worker reported just before it was stopped fails, and frees the
+        // lock the other server's callback waits on
+        var said = FormDriver.AnswerMessages();
+        monitor.Server1_ConnectionSuccess();
+        Assert.Contains("Exception in Server1 Connection Success", Assert.Single(said));
+        bool free = false;
+        var other = new Thread(() => { if (free = SQLMonitor.hashMutex.WaitOne(0, false)) SQLMonitor.hashMutex.ReleaseMutex(); });
+        other.Start();
+        other.Join();
+        Assert.True(free);
         FormDriver.Close(monitor);
     }
 
     [Fact]
     public void ASecondCopyIsTurnedAway()
     {
-        var first = new SQLServerMonitor.Mutex(false, "Global\\" + typeof(SQLMonitor).Assembly.GetType().GUID);
+        var program = typeof(SQLMonitor).Assembly;
+        var first = new SQLServerMonitor.Mutex(false, "Global\\" + ((GuidAttribute)program.GetCustomAttributes(typeof(GuidAttribute), false)[0]).Value);
         Assert.True(first.WaitOne(0, false));
-        var main = typeof(SQLMonitor).Assembly.GetType("SQLServerMonitor.Program").GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        var main = program.GetType("SQLServerMonitor.Program").GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
         var second = new System.Threading.Thread(() => main.Invoke(null, null));
         second.Start();
         Form told = null;
@@ -305,6 +339,21 @@ public class MonitorFormTests
         told.Invoke(new Action(told.Close));
         Assert.True(second.Join(10000));
         Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), form => form is SQLMonitor);
+        first.ReleaseMutex();
         first.Dispose();
+
+        // another program that names its mutex after the runtime's own assembly type does not stop this one
+        var another = new SQLServerMonitor.Mutex(false, "Global\\" + typeof(object).Assembly.GetType().GUID);
+        Assert.True(another.WaitOne(0, false));
+        File.WriteAllLines(FormDriver.SettingsFile, SavedSettings);
+        var alone = new Thread(() => main.Invoke(null, null));
+        alone.Start();
+        SQLMonitor started = null;
+        FormDriver.PumpUntil(() => (started = Application.OpenForms.OfType<SQLMonitor>().FirstOrDefault()) != null && started.Visible);
+        // closed while it reads the servers: the stopped workers' last status finds no window
+        started.Invoke(new Action(() => FormDriver.Click(started, "CloseButtonPictBox_Click")));
+        Assert.True(alone.Join(10000));
+        FormDriver.WaitForServers(started);
+        another.Dispose();
     }
 }
