@@ -168,6 +168,13 @@ namespace SQLServerMonitor
             double totalsize = 0;
             double totalfree = 0;
 
+            // A run counts and collects afresh, also when the same worker runs again.
+            dbcounter = 0;
+            cpuEntered = 0;
+            enteredNetwork = 0;
+            ServicesList = new List<Hashtable>();
+            ServicesStatus = true;
+
             //object of SqlQueries type
             sqlQ = new SqlQueries();
             query = sqlQ.getQueries(InstanceName);
@@ -209,6 +216,10 @@ namespace SQLServerMonitor
                             // try blocks and are dropped.
                             DBParams = new String[dbcounter, 8];
                         }
+                        // query 12 matches the service's version against the ones the registry
+                        // thread finds, so that thread ends first
+                        if (itr == 12 && SQLMonitor.refreshFlag == 0)
+                            sqlversionThread.Join();
 
                         oQuery = new ObjectQuery(query[itr]);
                         updateMsg("Initializing Retrieving Data from : " + MachineName + "...");
@@ -275,8 +286,7 @@ namespace SQLServerMonitor
                                         {
                                             // Only the first processor that reports a load is
                                             // used; on multi-processor machines the others are
-                                            // ignored, and cpuEntered stays set across refreshes
-                                            // of this object.
+                                            // ignored.
                                             if (cpuEntered == 0)
                                             {
                                                 percentUsage = Convert.ToDouble(props["LoadPercentage"].Value);
@@ -328,8 +338,7 @@ namespace SQLServerMonitor
 
                                     //number of databases
                                     case 4:
-                                        // dbcounter is never reset here, so a second StartWorking
-                                        // on the same object counts on from the previous total.
+                                        // dbcounter starts at zero on each run.
                                         dbcounter++;
                                         break;
 

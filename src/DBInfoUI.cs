@@ -308,7 +308,7 @@ namespace SQLServerMonitor
                                this.ActiveTransactionsUnit[count].Text = "nos.";
                                this.ActiveTransactionsUnit[count].TextAlign = ContentAlignment.MiddleLeft;
                                this.ActiveTransactionsUnit[count].Font = new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-                               SQLMonitor.SetDoubleBuffered(this.ActiveTransactionsValue[count]);
+                               SQLMonitor.SetDoubleBuffered(this.ActiveTransactionsUnit[count]);
 
                                this.DatabaseSizeLabel[count] = new Label();
                                this.DatabaseSizeLabel[count].BackColor = Color.Transparent;
@@ -553,11 +553,13 @@ namespace SQLServerMonitor
                                {
                                        LinearGradientBrush lgb = new LinearGradientBrush(r, Color.FromArgb(248, 248, 248), Color.FromArgb(248, 248, 248), LinearGradientMode.Vertical);
                                        g.FillRectangle(lgb, r);
+                                       lgb.Dispose();
                                }
                                else
                                {
                                        LinearGradientBrush lgb = new LinearGradientBrush(r, Color.FromArgb(255, 255, 255), Color.FromArgb(255, 255, 255), LinearGradientMode.Vertical);
                                        g.FillRectangle(lgb, r);
+                                       lgb.Dispose();
                                }
                        }
                }
@@ -590,7 +592,9 @@ namespace SQLServerMonitor
                        else if (IndividualDBControlLabel[tag].Text == "+")
                        {
                                g.FillRectangle(greenBrush, borderRect);
-                       }                     
+                       }
+                       greenBrush.Dispose();
+                       greyBrush.Dispose();
                }
 
                /// <summary>
@@ -604,6 +608,7 @@ namespace SQLServerMonitor
                        Rectangle borderRect = e.ClipRectangle;
                        LinearGradientBrush greenBrush = new LinearGradientBrush(borderRect,Color.FromArgb(251, 251, 251), Color.FromArgb(226, 226, 226), LinearGradientMode.Vertical);
                        g.FillRectangle(greenBrush, borderRect);
+                       greenBrush.Dispose();
                }
 
                ~DBInfoUI()

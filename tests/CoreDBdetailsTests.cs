@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using SQLServerMonitor;
 using Xunit;
 
@@ -49,6 +52,37 @@ public class CoreDBdetailsTests
         Assert.False(worker.ServicesStatus);
         Assert.Equal("Microsoft SQL Server 2014", worker.getSqlVersion());
         Assert.Equal("SQLEXPRESS", worker.getSqlInstanceName());
+    }
+
+    [Fact]
+    public void ASecondRunOfTheSameWorkerReadsTheFiguresAfresh()
+    {
+        var failures = new List<string>();
+        var worker = Collect("SQLDEV02", "SQLEXPRESS", "dbadmin", "Dev#2014", failures);
+        // by the next run the load, the traffic and the agent have changed
+        var machine = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "machines", "SQLDEV02.json")));
+        machine["classes"]["Win32_Processor"][0]["LoadPercentage"] = 20;
+        machine["classes"]["Win32_PerfFormattedData_Tcpip_NetworkInterface"][0]["BytesReceivedPerSec"] = 4096;
+        machine["classes"]["Win32_Service"].First(service => (string)service["Name"] == "SQLAgent$SQLEXPRESS")["State"] = "Running";
+        string later = Path.Combine(Path.GetTempPath(), "machines-later");
+        Directory.CreateDirectory(later);
+        File.WriteAllText(Path.Combine(later, "SQLDEV02.json"), machine.ToString());
+        Environment.SetEnvironmentVariable("STANDIN_MACHINES", later);
+        try
+        {
+            worker.StartWorking();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("STANDIN_MACHINES", null);
+        }
+
+        Assert.Empty(failures);
+        Assert.Equal("20", worker.getGeneralParams()[3]);
+        Assert.Equal("4096", worker.getGeneralParams()[13]);
+        Assert.Equal(5, worker.getNumberOfDB());
+        Assert.Equal(4, worker.ServicesList.Count);
+        Assert.True(worker.ServicesStatus);
     }
 
     [Fact]
