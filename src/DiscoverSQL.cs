@@ -172,9 +172,9 @@ namespace SQLServerMonitor
             SqlTreeView.MouseEnter += new EventHandler(SqlTreeView_MouseEnter);
             SqlTreeView.MouseLeave += new EventHandler(SqlTreeView_MouseLeave);
             SqlTreeView.BackColor = Color.Snow;
-            // OwnerDrawAll together with DrawDefault in the handler lets the default checkbox and
-            // text draw first, and the name and version are then drawn over them.
-            SqlTreeView.DrawMode = TreeViewDrawMode.OwnerDrawAll;
+            // OwnerDrawText keeps the stock checkbox, and the handler draws the name and version
+            // in place of the node text.
+            SqlTreeView.DrawMode = TreeViewDrawMode.OwnerDrawText;
             SqlTreeView.DrawNode += new DrawTreeNodeEventHandler(SqlTreeView_DrawNode);
             SQLMonitor.SetDoubleBuffered(SqlTreeView);
 
@@ -269,22 +269,23 @@ namespace SQLServerMonitor
         {
             try
             {
-                // Keeps the stock drawing, including the checkbox, so only the text is added on
-                // top.
-                e.DrawDefault = true;
+                // The stock drawing has drawn the checkbox; the text is drawn here alone.
+                e.DrawDefault = false;
 
                 TreeNode node = e.Node;
                 Graphics g = e.Graphics;
 
                 Rectangle boundsName = new Rectangle(e.Node.Bounds.X + getRelativeWidth(8), e.Node.Bounds.Y + getRelativeHeight(3), 140, e.Node.Bounds.Height);
                 Rectangle boundsVersion = new Rectangle(e.Node.Bounds.X + getRelativeWidth(200), e.Node.Bounds.Y + getRelativeHeight(3), SqlTreeView.Width, e.Node.Bounds.Height);
+                Font font = new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
                 // Each row needs a non-null Tag; a null Tag throws, and the catch then shows a
                 // message box on every repaint of that row.
-                g.DrawString(e.Node.Tag.ToString(), new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))), Brushes.Black, boundsName);
+                g.DrawString(e.Node.Tag.ToString(), font, Brushes.Black, boundsName);
                 // ToString() on a string never returns null, so this check always passes; a key
                 // missing from the hash throws inside the ToString call instead.
                 if (discoverSQLServersVersionHash[e.Node.Tag.ToString()].ToString() != null)
-                    g.DrawString(discoverSQLServersVersionHash[e.Node.Tag.ToString()].ToString(), new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))), Brushes.Black, boundsVersion);
+                    g.DrawString(discoverSQLServersVersionHash[e.Node.Tag.ToString()].ToString(), font, Brushes.Black, boundsVersion);
+                font.Dispose();
             }
             catch (Exception ex)
             {
@@ -370,10 +371,11 @@ namespace SQLServerMonitor
         private void DiscoveryListPanel_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            Pen p = new Pen(new SolidBrush(Color.FromArgb(240, 240, 240)));
+            Pen p = new Pen(Color.FromArgb(240, 240, 240));
             // Draws a faint slanted line between two scaled points near the bottom of the list
             // area.
             g.DrawLine(p, new Point(getRelativeWidth(0), getRelativeHeight(145)), new Point(getRelativeWidth(349), getRelativeHeight(157)));
+            p.Dispose();
 
         }
 
@@ -386,7 +388,7 @@ namespace SQLServerMonitor
             Graphics g = e.Graphics;
             int boundPanelHeight = getRelativeHeight(248), boundPanelWidth = getRelativeWidth(354);
 
-            Pen pbl = new Pen(new SolidBrush(Color.FromArgb(180, 180, 180)));
+            Pen pbl = new Pen(Color.FromArgb(180, 180, 180));
 
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
 
@@ -401,8 +403,12 @@ namespace SQLServerMonitor
             System.Drawing.Region rg = new Region(gp);
 
             // Setting Region on every paint replaces the previous clip each time with one that has
-            // the same shape.
+            // the same shape; the previous one is disposed.
+            Region previous = DiscoverSQLPanel.Region;
             DiscoverSQLPanel.Region = rg;
+            if (previous != null) previous.Dispose();
+            pbl.Dispose();
+            gp.Dispose();
         }
         #endregion DiscoverSQLMethods
     }

@@ -422,7 +422,7 @@ namespace SQLServerMonitor
                 {
                     tempInstanceName = Convert.ToString(dtable.Rows[i]["InstanceName"]);
                     tempversion = Convert.ToString(dtable.Rows[i]["Version"]);
-                    if (tempversion != "" && sqldisc.discoverSQLServersVersionHash[(dtable.Rows[i][0].ToString())] == null)
+                    if (tempversion != "" && sqldisc.discoverSQLServersVersionHash[(dtable.Rows[i][0].ToString().ToLower())] == null)
                     {
                         tempnode = sqldisc.SqlTreeView.Nodes.OfType<TreeNode>().FirstOrDefault(n => n.Text.Contains(dtable.Rows[i][0].ToString()));
                         if (tempnode == null)
@@ -454,7 +454,9 @@ namespace SQLServerMonitor
 				sqldisc.discoverSQLServersVersionHash[(dtable.Rows[i][0].ToString().ToLower())] = "MsSql 2000";
                                 AddNode(tempnode);
                             }
-                            noInstancePresent = 1;
+                            // Only a server listed with its version counts as found.
+                            if (tempnode.TreeView != null)
+                                noInstancePresent = 1;
                         }
                     } 
                 }

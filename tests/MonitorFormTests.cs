@@ -233,6 +233,11 @@ public class MonitorFormTests
         Assert.Equal("MsSql 2012", found["sqlprod01"]);
         Assert.Equal("MsSql 2014", found["sqldev02"]);
         Assert.Equal("MsSql 2012", found[SystemInformation.ComputerName.ToLower()]);
+        // each server is listed with a checkbox to pick it by
+        var list = new Bitmap(discovery.SqlTreeView.Width, discovery.SqlTreeView.Height);
+        discovery.SqlTreeView.DrawToBitmap(list, new Rectangle(Point.Empty, list.Size));
+        foreach (TreeNode node in discovery.SqlTreeView.Nodes)
+            Assert.Contains(Enumerable.Range(0, node.Bounds.X).Select(x => list.GetPixel(x, node.Bounds.Y + node.Bounds.Height / 2)), pixel => pixel.GetBrightness() < 0.3);
         foreach (TreeNode node in discovery.SqlTreeView.Nodes)
             node.Checked = (string)node.Tag != SystemInformation.ComputerName.ToLower();
         FormDriver.Click(monitor, "DiscoverySubmit_Click");
@@ -240,8 +245,10 @@ public class MonitorFormTests
         Assert.Equal(new[] { "sqldev02", "sqlprod01" }, picked.OrderBy(name => name));
         Assert.False(discovery.DiscoverSQLPanel.Visible);
 
-        string none = Path.Combine(Path.GetTempPath(), "no-machines");
+        // a network with only a server newer than the versions the monitor knows
+        string none = Path.Combine(Path.GetTempPath(), "newer-machines");
         Directory.CreateDirectory(none);
+        File.WriteAllText(Path.Combine(none, "SQLNEXT.json"), "{ \"instances\": [ { \"InstanceName\": \"\", \"Version\": \"13.0.1601.5\", \"IsClustered\": \"No\" } ] }");
         Environment.SetEnvironmentVariable("STANDIN_MACHINES", none);
         try
         {
