@@ -17,8 +17,8 @@ namespace SQLServerMonitor
     {
         public SQLMonitor sqlObj;
         /// <summary>
-        /// noOfPages is set by the on-screen Render and then read by the print handler. The window
-        /// has to have painted at least once before printing, or only one page prints.
+        /// noOfPages is set by the on-screen Render, and by the printed layout as each page is
+        /// printed, which the print handler reads.
         /// </summary>
         public int noOfPages = 0;
         /// <summary>
@@ -198,6 +198,8 @@ namespace SQLServerMonitor
             System.Drawing.Drawing2D.LinearGradientBrush myPen = new System.Drawing.Drawing2D.LinearGradientBrush(this.Bounds, Color.FromArgb(150, 150, 150), Color.FromArgb(150, 150, 150), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             Pen gradPen = new Pen(myPen);
             g.DrawLine(gradPen, new Point(0, 69), new Point(sqlReportPanel.Width, 69));
+            gradPen.Dispose();
+            myPen.Dispose();
             e.Graphics.TranslateTransform(sqlReportPanel.AutoScrollPosition.X, sqlReportPanel.AutoScrollPosition.Y);
         }
 
@@ -560,9 +562,9 @@ namespace SQLServerMonitor
                 }
                 else
                 {
-                    // This line is drawn without a tempPageNO test. At this point tempPageNO is
-                    // still 1, so it appears only on page 1.
-                    curgfx.DrawString("SQL Details Not Available", midHeaderFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                    // At this point tempPageNO is still 1, so it appears only on page 1.
+                    if (tempPageNO == PageNO)
+                        curgfx.DrawString("SQL Details Not Available", midHeaderFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                     height = height + 2;
                 }
                 height = height + 15;
@@ -729,6 +731,9 @@ namespace SQLServerMonitor
                     }
                     height = height + 10;
                 }
+                // The printed layout restarts each page at 20 mm, so it may need more pages than
+                // the screen's count; the print handler reads this one.
+                noOfPages = tempPageNO;
             }
             catch(Exception ) { this.Close(); }
         }
@@ -782,7 +787,7 @@ namespace SQLServerMonitor
 
         /// <summary>
         /// Called once per page by PrintDocument. It prints page pageref+1 and asks for another
-        /// page while pages remain, using noOfPages from the last screen render.
+        /// page while pages remain, using noOfPages from the printed layout.
         /// </summary>
         private void pd_PrintPage(object sender, PrintPageEventArgs ev)
         {

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using SQLServerMonitor;
 using Xunit;
@@ -32,5 +34,32 @@ public class ReportTests
             File.Delete(saved);
             FormDriver.Close(monitor);
         }
+    }
+
+    [Fact]
+    public void APrintedReportAsksForEveryPageItsRowsFill()
+    {
+        var monitor = FormDriver.Start(MonitorFormTests.SavedSettings);
+        FormDriver.WaitForServers(monitor);
+        // a server with 72 databases: each printed page after the first starts 20 mm down, so the
+        // rows that fill three pages on the screen take four printed pages
+        monitor.Sql1Hash["DBCount"] = 73;
+        monitor.MainTreeView.SelectedNode = monitor.MainTreeView.Nodes[0].Nodes[0];
+        var report = new Sql_Health_Monitor_Report(monitor);
+        var sheet = new Bitmap(827, 1700);
+        using (var screen = Graphics.FromImage(sheet))
+            report.Render(PdfSharp.Drawing.XGraphics.FromGraphics(screen, new PdfSharp.Drawing.XSize(800, 1700)));
+        Assert.Equal(3, report.noOfPages);
+
+        int printed = 0;
+        var page = new PrintPageEventArgs(Graphics.FromImage(sheet), Rectangle.Empty, Rectangle.Empty, new PageSettings());
+        do
+        {
+            page.HasMorePages = false;
+            FormDriver.Call(report, "pd_PrintPage", report, page);
+            printed++;
+        } while (page.HasMorePages && printed < 10);
+        Assert.Equal(4, printed);
+        FormDriver.Close(monitor);
     }
 }
