@@ -132,10 +132,9 @@ namespace SQLServerMonitor
         public static string makeFormatted(string value)
         {
             int val = Convert.ToInt32(value.Trim());
-            // The pattern shows zero as an empty string, and 1234 becomes "1,234" with the
-            // culture's group separator. Values outside the int range throw OverflowException in
-            // the conversion above.
-            String s = val.ToString("##,###");
+            // Zero shows as "0", and 1234 becomes "1,234" with the culture's group separator.
+            // Values outside the int range throw OverflowException in the conversion above.
+            String s = val.ToString("#,##0");
             return s;
         }
 

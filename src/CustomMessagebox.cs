@@ -51,6 +51,7 @@ namespace SQLServerMonitor
             // The two gradient colours are equal, so this fills the header with one flat colour.
             var showBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rec1, Color.FromArgb(60, 112, 172), Color.FromArgb(60, 112, 172), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             graph.FillRectangle(showBrush, rec1);
+            showBrush.Dispose();
         }
 
         private void MessageBodyPanel_Paint(object sender, PaintEventArgs e)
@@ -73,7 +74,7 @@ namespace SQLServerMonitor
             int h = this.Height;
             int w = this.Width;
             Graphics g = e.Graphics;
-            Pen p = new Pen(new SolidBrush(Color.FromArgb(200, 200, 200)));
+            Pen p = new Pen(Color.FromArgb(200, 200, 200));
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
             Rectangle arc1 = new Rectangle(0, 0, 1, 1);
             path.AddArc(arc1, -90, -90);
@@ -86,9 +87,13 @@ namespace SQLServerMonitor
             path.CloseFigure();
 
             // The region is rebuilt on every paint, so it keeps following the current Width and
-            // Height.
+            // Height; the previous one is disposed.
             Region r = new Region(path);
+            Region previous = this.Region;
             this.Region = r;
+            if (previous != null) previous.Dispose();
+            path.Dispose();
+            p.Dispose();
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -66,6 +66,8 @@ namespace SQLServerMonitor
         /// </summary>
         public void computeGradientBrush()
         {
+            if (lgb != null) lgb.Dispose();
+            if (rlgb != null) rlgb.Dispose();
             lgb = new LinearGradientBrush(new Rectangle(0, 0, Width, Height),
                 topColor, bottomColor, lgbMode);
             rlgb = new LinearGradientBrush(new Rectangle(0, 0, Width, Height),
@@ -119,6 +121,19 @@ namespace SQLServerMonitor
         {
             set { bottomRightRound = value; }
             get { return bottomRightRound; }
+        }
+
+        // The text is drawn in the button's current font, and the brushes span its current size.
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            boldFont = new Font(base.Font, FontStyle.Regular);
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            computeGradientBrush();
         }
 
         protected override void OnMouseEnter(EventArgs e)
@@ -222,6 +237,7 @@ namespace SQLServerMonitor
             
             // Arcs use a 3 pixel inset pen so they stay inside the clipped shape. Straight edges
             // use a 1 pixel pen.
+            p.Dispose();
             p = new Pen(borderColor, 3);
             Pen p2d = new Pen(borderColor, 1);
             p.Alignment = System.Drawing.Drawing2D.PenAlignment.Inset;
@@ -239,18 +255,23 @@ namespace SQLServerMonitor
             if (bottomLeftCircleRadius > 0)
                 gr.DrawArc(p, cornerBottomLeft, 90f, 90f);
             gr.DrawLine(p2d, p2, p1);
-            
+            p.Dispose();
+            p2d.Dispose();
+            bgPath.Dispose();
             
             SizeF textSize = gr.MeasureString(this.Text, this.Font);
             // Centres the text. On a button 100 wide, a string 40 wide starts at x 30.
-            gr.DrawString(this.Text, boldFont, new SolidBrush(this.ForeColor),
+            SolidBrush textBrush = new SolidBrush(this.ForeColor);
+            gr.DrawString(this.Text, boldFont, textBrush,
                 w / 2 - textSize.Width / 2, h / 2 - textSize.Height / 2);
+            textBrush.Dispose();
             // Focus is shown by a rectangle inset one pixel from the edge.
             if (this.Focused)
             {
                 Pen p3d = new Pen(Color.DarkSlateGray,1f);
                 Rectangle cornder = new Rectangle(1, 1, Size.Width - 2, Size.Height - 2);
                 pevent.Graphics.DrawRectangle(p3d, cornder);
+                p3d.Dispose();
             }
         }
        

@@ -68,6 +68,7 @@ namespace SQLServerMonitor
 				// fails here.
 				LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0,0,Width,Height),this.topColor,this.bottomColor,this.mode);
 				g.FillRectangle(brush,rect);
+				brush.Dispose();
 			}
 
 		}

@@ -269,6 +269,8 @@ namespace SQLServerMonitor
 
             // set region property with our calculated paths
             Region = new Region(pathRegionBorder);
+            pathRegionBorder.Dispose();
+            p.Dispose();
 
             // gradient mode enabled
             if (gradientModeEnabled == true)
@@ -287,7 +289,10 @@ namespace SQLServerMonitor
                                             bottomColor,
                                             gradientMode);
                 e.Graphics.FillRectangle(b, rect);
-                e.Graphics.DrawRectangle(new Pen(_NormalBorderColor, 1), rect);
+                Pen border = new Pen(_NormalBorderColor, 1);
+                e.Graphics.DrawRectangle(border, rect);
+                border.Dispose();
+                b.Dispose();
             }
 
         }

@@ -48,7 +48,7 @@ public class ConversionUtilTests
     public void MakeFormattedGroupsThousands()
     {
         Assert.Equal("1,234", ConversionUtil.makeFormatted(" 1234 "));
-        Assert.Equal("", ConversionUtil.makeFormatted("0"));
+        Assert.Equal("0", ConversionUtil.makeFormatted("0"));
     }
 
     [Fact]
