@@ -151,14 +151,14 @@ namespace SQLServerMonitor
             c.setStartAngle(270);
             c.set3D(4, 40);
             c.setData(data, labels);
-            // Under the warning limit the normal colours; past it the used sector turns orange, and
-            // past the critical limit red.
+            // All three branches apply color4, so the limits in confHash have no effect on the
+            // colours at present.
             if (per <= busyPer)
                 c.setColors2(Chart.DataColor, color4);
             else if (per > busyPer && per <= unAvailablePer)
-                c.setColors2(Chart.DataColor, color2);
+                c.setColors2(Chart.DataColor, color4);
             else
-                c.setColors2(Chart.DataColor, color1);
+                c.setColors2(Chart.DataColor, color4);
             return c;
         }
     }
