@@ -659,13 +659,12 @@ namespace SQLServerMonitor
             try
             {
                 Graphics graphic = e.Graphics;
-                Pen blackPen = new Pen(new SolidBrush(Color.FromArgb(220, 220, 220)), 0.5F);
-                // The left border is drawn to a scaled height of 341, but the right border uses a
-                // fixed height of 341.
+                Pen blackPen = new Pen(Color.FromArgb(220, 220, 220), 0.5F);
+                // The left and right borders are drawn to a scaled height of 341.
                 graphic.DrawLine(blackPen, 0, 0, 0, getRelativeHeight(341));
-                graphic.DrawLine(blackPen, formWidth - 1, 0, formWidth - 1, 341);
+                graphic.DrawLine(blackPen, formWidth - 1, 0, formWidth - 1, getRelativeHeight(341));
 
-                Pen blackPen1 = new Pen(new SolidBrush(Color.FromArgb(200, 200, 200)));
+                Pen blackPen1 = new Pen(Color.FromArgb(200, 200, 200));
                 graphic.DrawLine(blackPen1, 0, 1, formWidth - 1, 1);
                 graphic.DrawLine(blackPen1, 0, getRelativeHeight(341), formWidth - 1, getRelativeHeight(341));
                 blackPen.Dispose();
@@ -683,10 +682,10 @@ namespace SQLServerMonitor
             try
             {
                 Graphics graphic = e.Graphics;
-                Pen blackPen = new Pen(new SolidBrush(Color.FromArgb(230, 230, 230)), 0.5F);
-                Pen blackPen1 = new Pen(new SolidBrush(Color.FromArgb(200, 200, 200)), 0.5F);
-                Pen blackPen3 = new Pen(new SolidBrush(Color.FromArgb(190, 190, 200)), 0.5F);
-                Pen blackPen2 = new Pen(new SolidBrush(Color.FromArgb(200, 200, 200)));
+                Pen blackPen = new Pen(Color.FromArgb(230, 230, 230), 0.5F);
+                Pen blackPen1 = new Pen(Color.FromArgb(200, 200, 200), 0.5F);
+                Pen blackPen3 = new Pen(Color.FromArgb(190, 190, 200), 0.5F);
+                Pen blackPen2 = new Pen(Color.FromArgb(200, 200, 200));
                 graphic.DrawLine(blackPen2, 0, getRelativeHeight(26), getRelativeWidth(198), getRelativeHeight(26));
                 // The x value 198.5 places the half-width pen on a single pixel column. The
                 // divider is drawn in three shades: y 0 to 26, 26 to 50, and 50 to 380.
@@ -697,9 +696,8 @@ namespace SQLServerMonitor
                 blackPen2.Dispose();
                 blackPen1.Dispose();
                 blackPen3.Dispose();
-                // The border follows ClipRectangle, so a partial repaint draws the border around
-                // the invalidated area only.
-                ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle,
+                // The border follows the panel's edges, also on a partial repaint.
+                ControlPaint.DrawBorder(e.Graphics, SQLTreePanel.ClientRectangle,
                                        Color.FromArgb(200, 200, 200), ButtonBorderStyle.Solid);
             }
             catch (Exception ex)
@@ -714,7 +712,7 @@ namespace SQLServerMonitor
             try
             {
                 Graphics graphic = e.Graphics;
-                Pen blackPen = new Pen(new SolidBrush(Color.FromArgb(200, 200, 200)));
+                Pen blackPen = new Pen(Color.FromArgb(200, 200, 200));
                 graphic.DrawLine(blackPen, 0, getRelativeHeight(26), getRelativeWidth(448), getRelativeHeight(26));
                 blackPen.Dispose();
             }
@@ -730,7 +728,7 @@ namespace SQLServerMonitor
             try
             {
                 Graphics graphic = e.Graphics;
-                Pen blackPen = new Pen(new SolidBrush(Color.FromArgb(120, 120, 120)));
+                Pen blackPen = new Pen(Color.FromArgb(120, 120, 120));
                 graphic.DrawLine(blackPen, 0, getRelativeHeight(26), getRelativeWidth(448), getRelativeHeight(26));
                 blackPen.Dispose();
             }

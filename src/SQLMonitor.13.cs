@@ -30,9 +30,9 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                // This fill uses ClipRectangle, so the gradient spans only the region being
-                // repainted. The other title panels use their full size instead.
-                System.Drawing.Rectangle rectangle = e.ClipRectangle;
+                // Like the other title panels, the fill covers the whole panel, also on a partial
+                // repaint.
+                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, ServicesListTitlePanel.Width, ServicesListTitlePanel.Height);
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(251, 251, 251), System.Drawing.Color.FromArgb(226, 226, 226), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, rectangle, System.Drawing.Color.FromArgb(200, 200, 200), System.Windows.Forms.ButtonBorderStyle.Solid);
                 graphics.FillRectangle(linearGradientBrush, rectangle);
@@ -51,7 +51,7 @@ namespace SQLServerMonitor
         {
             try
             {
-                System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, System.Drawing.Color.FromArgb(200, 200, 200), System.Windows.Forms.ButtonBorderStyle.Solid);
+                System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, ServicesListPanel.ClientRectangle, System.Drawing.Color.FromArgb(200, 200, 200), System.Windows.Forms.ButtonBorderStyle.Solid);
             }
             catch (Exception Eobj)
             {
@@ -82,7 +82,7 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, LocksandLatchesDetailsTitlePanel.Width, LocksandLatchesDetailsTitlePanel.Height);
+                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, BufferDetailsTitlePanel.Width, BufferDetailsTitlePanel.Height);
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(251, 251, 251), System.Drawing.Color.FromArgb(226, 226, 226), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, rectangle, System.Drawing.Color.FromArgb(200, 200, 200), System.Windows.Forms.ButtonBorderStyle.Solid);
                 graphics.FillRectangle(linearGradientBrush, rectangle);
@@ -98,7 +98,7 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, LocksandLatchesDetailsTitlePanel.Width, LocksandLatchesDetailsTitlePanel.Height);
+                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, MemoryDetailsTitlePanel.Width, MemoryDetailsTitlePanel.Height);
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(251, 251, 251), System.Drawing.Color.FromArgb(226, 226, 226), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, rectangle, System.Drawing.Color.FromArgb(200, 200, 200), System.Windows.Forms.ButtonBorderStyle.Solid);
                 graphics.FillRectangle(linearGradientBrush, rectangle);
@@ -130,7 +130,7 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, LocksandLatchesDetailsTitlePanel.Width, LocksandLatchesDetailsTitlePanel.Height);
+                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, StatisticsTitlePanel.Width, StatisticsTitlePanel.Height);
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(251, 251, 251), System.Drawing.Color.FromArgb(226, 226, 226), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, rectangle, System.Drawing.Color.FromArgb(200, 200, 200), System.Windows.Forms.ButtonBorderStyle.Solid);
                 graphics.FillRectangle(linearGradientBrush, rectangle);
@@ -217,10 +217,10 @@ namespace SQLServerMonitor
                 System.Drawing.Graphics graphics = e.Graphics;
                 // A thin light-grey pen is used for the dashboard grid lines. It is disposed at
                 // the end of this handler.
-                System.Drawing.Pen pen = new Pen(new SolidBrush(Color.FromArgb(230, 230, 230)), 0.5f);
+                System.Drawing.Pen pen = new Pen(Color.FromArgb(230, 230, 230), 0.5f);
                 // The fill is sized to the dashboard label, not to the panel, so only the label
                 // area gets the gradient.
-                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, DiskDashboardLabel.Width, DiskDashboardLabel.Height);
+                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, CPUdashboardLabel.Width, CPUdashboardLabel.Height);
                 // The two gradient end colours differ by one step per channel, which gives an
                 // almost flat pale-blue fill.
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(235, 242, 250), System.Drawing.Color.FromArgb(236, 243, 251), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
@@ -251,8 +251,8 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                System.Drawing.Pen pen = new Pen(new SolidBrush(Color.FromArgb(230, 230, 230)), 0.5f);
-                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, DiskDashboardLabel.Width, DiskDashboardLabel.Height);
+                System.Drawing.Pen pen = new Pen(Color.FromArgb(230, 230, 230), 0.5f);
+                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, MemoryDashboardLabel.Width, MemoryDashboardLabel.Height);
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(235, 242, 250), System.Drawing.Color.FromArgb(236, 243, 251), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 graphics.FillRectangle(linearGradientBrush, rectangle);
                 // This bottom rule sits at Height - 2, one pixel higher than on the other
@@ -277,7 +277,7 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                System.Drawing.Pen pen = new Pen(new SolidBrush(Color.FromArgb(230, 230, 230)), 0.5f);
+                System.Drawing.Pen pen = new Pen(Color.FromArgb(230, 230, 230), 0.5f);
                 System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, DiskDashboardLabel.Width, DiskDashboardLabel.Height);
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(235, 242, 250), System.Drawing.Color.FromArgb(236, 243, 251), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 graphics.FillRectangle(linearGradientBrush, rectangle);
@@ -301,7 +301,7 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                System.Drawing.Pen pen = new Pen(new SolidBrush(Color.FromArgb(230, 230, 230)), 0.5f);
+                System.Drawing.Pen pen = new Pen(Color.FromArgb(230, 230, 230), 0.5f);
                 // Each dashboard handler sizes its fill from its own label, so changing that
                 // label's size changes the filled area.
                 System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, PageReadsDashboardLabel.Width, PageReadsDashboardLabel.Height);
@@ -327,7 +327,7 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                System.Drawing.Pen pen = new Pen(new SolidBrush(Color.FromArgb(230, 230, 230)), 0.5f);
+                System.Drawing.Pen pen = new Pen(Color.FromArgb(230, 230, 230), 0.5f);
                 System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, PageWritesDashboardLabel.Width, PageWritesDashboardLabel.Height);
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(235, 242, 250), System.Drawing.Color.FromArgb(236, 243, 251), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 graphics.FillRectangle(linearGradientBrush, rectangle);
@@ -351,7 +351,7 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                System.Drawing.Pen pen = new Pen(new SolidBrush(Color.FromArgb(230, 230, 230)), 0.5f);
+                System.Drawing.Pen pen = new Pen(Color.FromArgb(230, 230, 230), 0.5f);
                 System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, FreePagesDashboardLabel.Width, FreePagesDashboardLabel.Height);
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(235, 242, 250), System.Drawing.Color.FromArgb(236, 243, 251), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 graphics.FillRectangle(linearGradientBrush, rectangle);
@@ -375,7 +375,7 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                System.Drawing.Pen pen = new Pen(new SolidBrush(Color.FromArgb(230, 230, 230)), 0.5f);
+                System.Drawing.Pen pen = new Pen(Color.FromArgb(230, 230, 230), 0.5f);
                 System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, SqlCacheDashboardLabel.Width, SqlCacheDashboardLabel.Height);
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(235, 242, 250), System.Drawing.Color.FromArgb(236, 243, 251), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 graphics.FillRectangle(linearGradientBrush, rectangle);
@@ -398,7 +398,7 @@ namespace SQLServerMonitor
             try
             {
                 System.Drawing.Graphics graphics = e.Graphics;
-                System.Drawing.Pen pen = new Pen(new SolidBrush(Color.FromArgb(230, 230, 230)), 0.5f);
+                System.Drawing.Pen pen = new Pen(Color.FromArgb(230, 230, 230), 0.5f);
                 System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, BufferCacheDashboardLabel.Width, BufferCacheDashboardLabel.Height);
                 System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, System.Drawing.Color.FromArgb(235, 242, 250), System.Drawing.Color.FromArgb(236, 243, 251), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 graphics.FillRectangle(linearGradientBrush, rectangle);

@@ -237,6 +237,7 @@ namespace SQLServerMonitor
             Graphics g = e.Graphics;
             Rectangle rect = ServicesListTLP.Bounds;
             g.DrawLine(myPen, new Point(0, rect.Height), new Point(rect.Width, rect.Height));
+            myPen.Dispose();
         }
         #region ThreadDBMaker
        
