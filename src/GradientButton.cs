@@ -123,17 +123,11 @@ namespace SQLServerMonitor
             get { return bottomRightRound; }
         }
 
-        // The text is drawn in the button's current font, and the brushes span its current size.
+        // The text is drawn in the button's current font.
         protected override void OnFontChanged(EventArgs e)
         {
             base.OnFontChanged(e);
             boldFont = new Font(base.Font, FontStyle.Regular);
-        }
-
-        protected override void OnSizeChanged(EventArgs e)
-        {
-            base.OnSizeChanged(e);
-            computeGradientBrush();
         }
 
         protected override void OnMouseEnter(EventArgs e)
