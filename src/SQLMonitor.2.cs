@@ -1,19 +1,4 @@
-using System;
-using System.Data.SqlClient;
-using System.Drawing;
-using System.Drawing.Printing;
-using System.Management;
-using System.Net.NetworkInformation;
-using System.Threading;
-using System.Web;
 using System.Windows.Forms;
-using ChartDirector;
-using Newtonsoft.Json;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using System.Net.Mail;
-using Microsoft.Win32;
-using PdfSharp;
 namespace SQLServerMonitor
 {
     public partial class SQLMonitor : Form

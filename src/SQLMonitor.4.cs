@@ -1,17 +1,7 @@
 using System;
 using System.Drawing;
-using System.Data.SqlClient;
-using System.Web;
 using System.Windows.Forms;
-using System.Management;
-using ChartDirector;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using System.Drawing.Drawing2D;
-using System.Drawing.Text;
 using System.ComponentModel;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
 
 namespace SQLServerMonitor
 {

@@ -1,21 +1,3 @@
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Printing;
-using System.Net.NetworkInformation;
-using System.Security.Cryptography;
-using System.Security.Principal;
-using System.Threading;
-using System.Web;
-using System.Web.Configuration;
-using System.Windows.Forms;
-using Newtonsoft.Json;
-using PdfSharp.Pdf;
-using SQLServerMonitor.Properties;
-using System.Data.SqlClient;
-using System.IO.Compression;
-
 namespace SQLServerMonitor
 {
     public partial class SQLMonitor : System.Windows.Forms.Form

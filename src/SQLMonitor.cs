@@ -1,15 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Management;
-using System.Net;
-using System.Net.NetworkInformation;
-using System.Data.Sql;
-using System.Data.SqlClient;
 using System.Drawing;
-using System.ComponentModel;
 using System.Windows.Forms;
-using System.Resources;
-using System.Threading;
 using ChartDirector;
 using Newtonsoft.Json.Linq;
 

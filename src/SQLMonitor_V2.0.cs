@@ -1,18 +1,4 @@
-using System;
-using System.Data.SqlClient;
-using System.ComponentModel;
-using System.Threading;
 using System.Windows.Forms;
-using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Management;
-using System.Timers;
-using System.Management.Instrumentation;
-using ChartDirector;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Converters;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 
 
 namespace SQLServerMonitor

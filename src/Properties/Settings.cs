@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-using SQLServerMonitor;
-using SQLServerMonitor.Properties;
 namespace SQLServerMonitor.Properties {
      [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
