@@ -9,7 +9,7 @@ namespace SQLServerMonitor
         /// Needs every control field already created; fonts use the system default family, not a
         /// fixed one.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeDatabasesAndSettings()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SQLMonitor));
             this.AvgLatchwaitTimeValue.BackColor = System.Drawing.Color.Transparent;

@@ -10,7 +10,7 @@ namespace SQLServerMonitor
         /// <summary>
         /// Sets up CPU tiles and detail panels; all detail panels sit at (0, 0), overlapping.
         /// </summary>
-        void InitializeComponentPart3()
+        void InitializeServerDetails()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(SQLMonitor));
             Dashboardserver2CpuUsageLabel.ForeColor = Color.FromArgb(30, 30, 30);

@@ -6,7 +6,7 @@ namespace SQLServerMonitor
         /// Sets up the threshold inputs, which all share ThresholdsTextbox_KeyPress, then ends each
         /// control's init and resumes form layout.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeThresholds()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SQLMonitor));
             this.RefreshValue.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ThresholdsTextbox_KeyPress);

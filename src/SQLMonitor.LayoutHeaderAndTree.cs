@@ -4,8 +4,8 @@ namespace SQLServerMonitor
     public partial class SQLMonitor : Form
     {
         /// <summary>
-        /// Creates every control and suspends layout first, then the InitializeComponentPart2 to
-        /// Part6 calls continue setting them up.
+        /// Creates every control and suspends layout first, then the calls at its end continue
+        /// setting them up, a part of the window each.
         /// </summary>
         private void InitializeComponent()
         {
@@ -920,11 +920,11 @@ namespace SQLServerMonitor
             this.MainTreeView.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.MainTreeView_DrawNode);
             this.MainTreeView.NodeMouseHover += new System.Windows.Forms.TreeNodeMouseHoverEventHandler(this.MainTreeView_NodeMouseHover);
             this.MainTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.MainTreeView_AfterSelect);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.InitializeDashboard();
+            this.InitializeServerDetails();
+            this.InitializeSqlDetails();
+            this.InitializeDatabasesAndSettings();
+            this.InitializeThresholds();
         }
     }
 }

@@ -7,7 +7,7 @@ namespace SQLServerMonitor
         /// <summary>
         /// Rows stack at fixed offsets, so resizing a row means moving every row below it.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeDashboard()
         {
             this.MainTreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.MainTreeView_NodeMouseClick);
             this.MainTreeView.MouseHover += new System.EventHandler(this.MainTreeView_MouseHover);

@@ -8,7 +8,7 @@ namespace SQLServerMonitor
         /// <summary>
         /// Lays out the stat panels: labels in column 1, values in column 3, units in column 4.
         /// </summary>
-        void InitializeComponentPart4()
+        void InitializeSqlDetails()
         {
             this.LoginsperSecLabel.Font = new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.LoginsperSecLabel.ForeColor = Color.FromArgb(70, 70, 70);
