@@ -243,7 +243,7 @@ namespace SQLServerMonitor
             // reached from closing the discovery panel.
             settingsClickBool = true;
             settingsClick();
-            CommunityTitleLabel.Enabled = true;
+            discoveryTitle.Enabled = true;
             cancelDiscoveryPopup();
         }
 
@@ -284,7 +284,7 @@ namespace SQLServerMonitor
                         MakeReportPictBox.Enabled = true;
                     }
                 }
-                CommunityTitleLabel.Enabled = true;
+                discoveryTitle.Enabled = true;
             }
             catch (Exception cd)
             {
@@ -346,7 +346,7 @@ namespace SQLServerMonitor
                     RefreshButtonPictBox.Enabled = false;
                     MakeReportPictBox.Enabled = false;
 
-                    CommunityTitleLabel.Enabled = false;
+                    discoveryTitle.Enabled = false;
                     refreshFlag = 0;
                     connectThread1 = null;
                     connectThread2 = null;
@@ -458,7 +458,7 @@ namespace SQLServerMonitor
                 StatusLabel.Text = string.Empty;
             }
             dashboardTitle.Image = SQLServerMonitor.Properties.Resources.dashboardTitle_click;
-            CommunityTitleLabel.Image = SQLServerMonitor.Properties.Resources.discovery;
+            discoveryTitle.Image = SQLServerMonitor.Properties.Resources.discovery;
             detailsTitle.Image = SQLServerMonitor.Properties.Resources.detail_click1_18x18;
             SettingsTitle.Image = SQLServerMonitor.Properties.Resources.settingTitle_click;
             communityLabel.Image = SQLServerMonitor.Properties.Resources.fourm_click;

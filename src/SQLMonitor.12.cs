@@ -424,7 +424,7 @@ namespace SQLServerMonitor
                 // and the title images are reset to their click images.
                 settingsClickBool = false;
                 this.dashboardTitle.Image = Resources.dashboardTitle_click;
-                this.CommunityTitleLabel.Image = Resources.discovery;
+                this.discoveryTitle.Image = Resources.discovery;
                 this.detailsTitle.Image = Resources.detail_click1_18x18;
                 this.SettingsTitle.Image = Resources.settingTitle_click;
                 this.communityLabel.Image = Resources.fourm_click;

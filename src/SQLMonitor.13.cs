@@ -470,7 +470,7 @@ namespace SQLServerMonitor
                 detailsTitle.Enabled = false;
                 RefreshButtonPictBox.Enabled = false;
                 MakeReportPictBox.Enabled = false;
-                CommunityTitleLabel.Enabled = false;
+                discoveryTitle.Enabled = false;
 
                 sqldisc = new DiscoverSQL();
 
@@ -518,7 +518,7 @@ namespace SQLServerMonitor
                 settingsClickBool = true;
                 settingsClick();
                 int nodeCount = 0;
-                CommunityTitleLabel.Enabled = true;
+                discoveryTitle.Enabled = true;
                 string templatemachine = null;
                 string templateinstance = null;
                 string template7;
@@ -606,7 +606,7 @@ namespace SQLServerMonitor
                         detailsTitle.Enabled = true;
                         RefreshButtonPictBox.Enabled = true;
                         MakeReportPictBox.Enabled = true;
-                        CommunityTitleLabel.Enabled = true;
+                        discoveryTitle.Enabled = true;
                         settingsClickBool = true;
 
                     }
@@ -649,7 +649,7 @@ namespace SQLServerMonitor
                         detailsTitle.Enabled = true;
                         RefreshButtonPictBox.Enabled = true;
                         MakeReportPictBox.Enabled = true;
-                        CommunityTitleLabel.Enabled = true;
+                        discoveryTitle.Enabled = true;
                         settingsClickBool = true;
 
                     }
@@ -691,7 +691,7 @@ namespace SQLServerMonitor
             // opens on the first server.
             DashboardPanel.Hide();
             dashboardTitle.Image = Resources.dashboardTitle_click;
-            CommunityTitleLabel.Image = Resources.discovery;
+            discoveryTitle.Image = Resources.discovery;
             detailsTitle.Image = Resources.detail_click1_18x18;
             SettingsTitle.Image = Resources.settingTitle_click;
             communityLabel.Image = Resources.fourm_click;

@@ -30,7 +30,7 @@ namespace SQLServerMonitor
         {
             this.DashboardPanel.Hide();
             dashboardTitle.Image = Resources.dashboardTitle_click;
-            CommunityTitleLabel.Image = Resources.discovery;
+            discoveryTitle.Image = Resources.discovery;
             detailsTitle.Image = Resources.detail_click1_18x18;
             SettingsTitle.Image = Resources.settingTitle_click;
             communityLabel.Image = Resources.fourm_click;
@@ -55,7 +55,7 @@ namespace SQLServerMonitor
         {
             settingsClickBool = false;
             dashboardTitle.Image = Resources.dashboard_click1_18x18;
-            CommunityTitleLabel.Image = Resources.discovery;
+            discoveryTitle.Image = Resources.discovery;
             detailsTitle.Image = Resources.Details_Icon;
             SettingsTitle.Image = Resources.settingTitle_click;
             communityLabel.Image = Resources.fourm_click;
@@ -96,7 +96,7 @@ namespace SQLServerMonitor
             // The header icons are set again after the branch so that the dashboard icon stays
             // highlighted even when the "No Servers" path is taken.
             dashboardTitle.Image = Resources.dashboard_click1_18x18;
-            CommunityTitleLabel.Image = Resources.discovery;
+            discoveryTitle.Image = Resources.discovery;
             detailsTitle.Image = Resources.Details_Icon;
             SettingsTitle.Image = Resources.settingTitle_click;
             communityLabel.Image = Resources.fourm_click;
@@ -117,7 +117,7 @@ namespace SQLServerMonitor
         private void settingsClick()
         {
             dashboardTitle.Image = Resources.dashboardTitle_click;
-            CommunityTitleLabel.Image = Resources.discovery;
+            discoveryTitle.Image = Resources.discovery;
             detailsTitle.Image = Resources.Details_Icon;
             SettingsTitle.Image = Resources.setting_click1_18x18;
             communityLabel.Image = Resources.fourm_click;
@@ -132,7 +132,7 @@ namespace SQLServerMonitor
         {
             settingsClickBool = false;
             dashboardTitle.Image = Resources.dashboardTitle_click;
-            CommunityTitleLabel.Image = Resources.discovery;
+            discoveryTitle.Image = Resources.discovery;
             detailsTitle.Image = Resources.detail_click1_18x18;
             SettingsTitle.Image = Resources.settingTitle_click;
             communityLabel.Image = Resources.fourm_click;
@@ -186,7 +186,7 @@ namespace SQLServerMonitor
         /// Opens the discovery popup over the settings page, switching to settings first if needed,
         /// and disables that page so it cannot be edited while the popup is up.
         /// </summary>
-        private void CommunityTitleLabel_Click(object sender, EventArgs e)
+        private void discoveryTitle_Click(object sender, EventArgs e)
         {
             if (!settingsClickBool)
             {
@@ -302,7 +302,7 @@ namespace SQLServerMonitor
         }
 
 
-        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void monitorMoreServersLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             try
             {

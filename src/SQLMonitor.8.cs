@@ -175,7 +175,7 @@ namespace SQLServerMonitor
                 if (testCount == machineCount)
                 {
                     MakeReportPictBox.Enabled = true;
-                    CommunityTitleLabel.Enabled = true;
+                    discoveryTitle.Enabled = true;
                 }
 
                 // nullAlready makes MakeNullAll run at most once, even though both callbacks reach
@@ -293,7 +293,7 @@ namespace SQLServerMonitor
                 submitFlag = 1;
 
                 dashboardTitle.Image = Properties.Resources.dashboardTitle_click;
-                CommunityTitleLabel.Image = Properties.Resources.discovery;
+                discoveryTitle.Image = Properties.Resources.discovery;
                 detailsTitle.Image = Properties.Resources.detail_click1_18x18;
                 SettingsTitle.Image = Properties.Resources.settingTitle_click;
                 communityLabel.Image = Properties.Resources.fourm_click;
@@ -329,7 +329,7 @@ namespace SQLServerMonitor
                 if (testCount == machineCount)
                 {
                     MakeReportPictBox.Enabled = true;
-                    CommunityTitleLabel.Enabled = true;
+                    discoveryTitle.Enabled = true;
                 }
 
                 // This one-second pause is taken while hashMutex is held, which delays the server
@@ -437,7 +437,7 @@ namespace SQLServerMonitor
 
                 submitFlag = 1;
                 dashboardTitle.Image = Properties.Resources.dashboardTitle_click;
-                CommunityTitleLabel.Image = Properties.Resources.discovery;
+                discoveryTitle.Image = Properties.Resources.discovery;
                 detailsTitle.Image = Properties.Resources.detail_click1_18x18;
                 SettingsTitle.Image = Properties.Resources.settingTitle_click;
                 communityLabel.Image = Properties.Resources.fourm_click;
@@ -549,7 +549,7 @@ namespace SQLServerMonitor
                     CancellingButton.Enabled = true;
                     RefreshButtonPictBox.Enabled = true;
                     MakeReportPictBox.Enabled = true;
-                    CommunityTitleLabel.Enabled = true;
+                    discoveryTitle.Enabled = true;
                     submitFlag = 1;
 
                 }

@@ -687,7 +687,7 @@ namespace SQLServerMonitor
             this.ThresholdsPanel.Controls.Add(this.BufferCacheWarningValue);
             this.ThresholdsPanel.Controls.Add(this.MemoryCriticalValue);
             this.ThresholdsPanel.Controls.Add(this.SQLCacheMemoryCriticalValue);
-            this.ThresholdsPanel.Controls.Add(this.PageSplitsThresholdLabel);
+            this.ThresholdsPanel.Controls.Add(this.BufferCacheThresholdLabel);
             this.ThresholdsPanel.Controls.Add(this.PageWritesWarningValue);
             this.ThresholdsPanel.Controls.Add(this.SQLCacheMemoryWarningValue);
             this.ThresholdsPanel.Controls.Add(this.CPUWarningValue);

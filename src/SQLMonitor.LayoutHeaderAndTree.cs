@@ -14,7 +14,7 @@ namespace SQLServerMonitor
             this.HeaderPanel = new System.Windows.Forms.Panel();
             this.MainButtonsPanel = new System.Windows.Forms.Panel();
             this.communityLabel = new System.Windows.Forms.Label();
-            this.CommunityTitleLabel = new System.Windows.Forms.Label();
+            this.discoveryTitle = new System.Windows.Forms.Label();
             this.RefreshButtonPictBox = new System.Windows.Forms.PictureBox();
             this.SettingsTitle = new System.Windows.Forms.Label();
             this.detailsTitle = new System.Windows.Forms.Label();
@@ -30,7 +30,7 @@ namespace SQLServerMonitor
             this.FooterPanel = new System.Windows.Forms.Panel();
             this.BottomlinePictBox = new System.Windows.Forms.PictureBox();
             this.BottomotherPanel = new System.Windows.Forms.Panel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.footerSeparatorLabel = new System.Windows.Forms.Label();
             this.DownloadMorefreetoolsLink = new System.Windows.Forms.LinkLabel();
             this.BottomRightPanel = new System.Windows.Forms.Panel();
             this.BottomRightPictbox = new System.Windows.Forms.PictureBox();
@@ -40,7 +40,7 @@ namespace SQLServerMonitor
             this.SQLTreePanel = new System.Windows.Forms.Panel();
             this.moreFreeToolsPanel = new System.Windows.Forms.Panel();
             this.monitorMoreServersButton = new System.Windows.Forms.Button();
-            this.linkLabel2 = new System.Windows.Forms.LinkLabel();
+            this.monitorMoreServersLink = new System.Windows.Forms.LinkLabel();
             this.MainTreeView = new System.Windows.Forms.TreeView();
             this.DashboardPanel = new System.Windows.Forms.Panel();
             this.DashboardSubTitlePanel = new System.Windows.Forms.Panel();
@@ -343,7 +343,7 @@ namespace SQLServerMonitor
             this.BufferCacheWarningValue = new System.Windows.Forms.TextBox();
             this.MemoryCriticalValue = new System.Windows.Forms.TextBox();
             this.SQLCacheMemoryCriticalValue = new System.Windows.Forms.TextBox();
-            this.PageSplitsThresholdLabel = new System.Windows.Forms.Label();
+            this.BufferCacheThresholdLabel = new System.Windows.Forms.Label();
             this.PageWritesWarningValue = new System.Windows.Forms.TextBox();
             this.SQLCacheMemoryWarningValue = new System.Windows.Forms.TextBox();
             this.CPUWarningValue = new System.Windows.Forms.TextBox();
@@ -359,7 +359,7 @@ namespace SQLServerMonitor
             this.IndexPageImagePanel = new System.Windows.Forms.Panel();
             this.ThresholdsSQLCachewarningunit = new System.Windows.Forms.Label();
             this.ThresholdsBufferCachewarningunit = new System.Windows.Forms.Label();
-            this.ThresholdsFreePageswarningnit = new System.Windows.Forms.Label();
+            this.ThresholdsFreePageswarningunit = new System.Windows.Forms.Label();
             this.ThresholdsPageWriteswarningunit = new System.Windows.Forms.Label();
             this.ThresholdPageReadswarningunit = new System.Windows.Forms.Label();
             this.Thresholddiskwarningunit = new System.Windows.Forms.Label();
@@ -502,7 +502,7 @@ namespace SQLServerMonitor
             // 
             this.MainButtonsPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
             this.MainButtonsPanel.Controls.Add(this.communityLabel);
-            this.MainButtonsPanel.Controls.Add(this.CommunityTitleLabel);
+            this.MainButtonsPanel.Controls.Add(this.discoveryTitle);
             this.MainButtonsPanel.Controls.Add(this.RefreshButtonPictBox);
             this.MainButtonsPanel.Controls.Add(this.SettingsTitle);
             this.MainButtonsPanel.Controls.Add(this.detailsTitle);
@@ -527,21 +527,21 @@ namespace SQLServerMonitor
             this.ToolTipInfo.SetToolTip(this.communityLabel, "Visit WelreRel Community");
             this.communityLabel.Click += new System.EventHandler(this.communityLabel_Click);
             // 
-            // CommunityTitleLabel
+            // discoveryTitle
             // 
-            this.CommunityTitleLabel.BackColor = System.Drawing.Color.Transparent;
-            this.CommunityTitleLabel.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily.ToString(), 8.25F, System.Drawing.FontStyle.Regular);
-            this.CommunityTitleLabel.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-            this.CommunityTitleLabel.Image = ((System.Drawing.Image)(resources.GetObject("CommunityTitleLabel.Image")));
-            this.CommunityTitleLabel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.CommunityTitleLabel.Location = new System.Drawing.Point(290, 4);
-            this.CommunityTitleLabel.Name = "CommunityTitleLabel";
-            this.CommunityTitleLabel.Size = new System.Drawing.Size(100, 26);
-            this.CommunityTitleLabel.TabIndex = 3;
-            this.CommunityTitleLabel.Text = "      Discovery";
-            this.CommunityTitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ToolTipInfo.SetToolTip(this.CommunityTitleLabel, "Discover available SQL servers");
-            this.CommunityTitleLabel.Click += new System.EventHandler(this.CommunityTitleLabel_Click);
+            this.discoveryTitle.BackColor = System.Drawing.Color.Transparent;
+            this.discoveryTitle.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily.ToString(), 8.25F, System.Drawing.FontStyle.Regular);
+            this.discoveryTitle.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.discoveryTitle.Image = ((System.Drawing.Image)(resources.GetObject("discoveryTitle.Image")));
+            this.discoveryTitle.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.discoveryTitle.Location = new System.Drawing.Point(290, 4);
+            this.discoveryTitle.Name = "discoveryTitle";
+            this.discoveryTitle.Size = new System.Drawing.Size(100, 26);
+            this.discoveryTitle.TabIndex = 3;
+            this.discoveryTitle.Text = "      Discovery";
+            this.discoveryTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.ToolTipInfo.SetToolTip(this.discoveryTitle, "Discover available SQL servers");
+            this.discoveryTitle.Click += new System.EventHandler(this.discoveryTitle_Click);
             // 
             // RefreshButtonPictBox
             // 
@@ -746,7 +746,7 @@ namespace SQLServerMonitor
             // BottomotherPanel
             // 
             this.BottomotherPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(59)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
-            this.BottomotherPanel.Controls.Add(this.label1);
+            this.BottomotherPanel.Controls.Add(this.footerSeparatorLabel);
             this.BottomotherPanel.Controls.Add(this.DownloadMorefreetoolsLink);
             this.BottomotherPanel.Controls.Add(this.FeedBackTitleLabel);
             this.BottomotherPanel.Controls.Add(this.SupportTitleLabel);
@@ -758,16 +758,16 @@ namespace SQLServerMonitor
             this.BottomotherPanel.TabIndex = 4;
             this.BottomotherPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.BottomotherPanel_Paint);
             // 
-            // label1
+            // footerSeparatorLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily.ToString(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.Color.White;
-            this.label1.Location = new System.Drawing.Point(69, 5);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(16, 13);
-            this.label1.TabIndex = 13;
-            this.label1.Text = ": :";
+            this.footerSeparatorLabel.AutoSize = true;
+            this.footerSeparatorLabel.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily.ToString(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.footerSeparatorLabel.ForeColor = System.Drawing.Color.White;
+            this.footerSeparatorLabel.Location = new System.Drawing.Point(69, 5);
+            this.footerSeparatorLabel.Name = "footerSeparatorLabel";
+            this.footerSeparatorLabel.Size = new System.Drawing.Size(16, 13);
+            this.footerSeparatorLabel.TabIndex = 13;
+            this.footerSeparatorLabel.Text = ": :";
             // 
             // DownloadMorefreetoolsLink
             // 
@@ -861,7 +861,7 @@ namespace SQLServerMonitor
             // 
             this.moreFreeToolsPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(218)))), ((int)(((byte)(216)))), ((int)(((byte)(217)))));
             this.moreFreeToolsPanel.Controls.Add(this.monitorMoreServersButton);
-            this.moreFreeToolsPanel.Controls.Add(this.linkLabel2);
+            this.moreFreeToolsPanel.Controls.Add(this.monitorMoreServersLink);
             this.moreFreeToolsPanel.Location = new System.Drawing.Point(-4, 299);
             this.moreFreeToolsPanel.Name = "moreFreeToolsPanel";
             this.moreFreeToolsPanel.Size = new System.Drawing.Size(207, 54);
@@ -882,23 +882,23 @@ namespace SQLServerMonitor
             this.monitorMoreServersButton.UseVisualStyleBackColor = true;
             this.monitorMoreServersButton.Click += new System.EventHandler(this.monitorMoreServersButton_Click);
             // 
-            // linkLabel2
+            // monitorMoreServersLink
             // 
-            this.linkLabel2.ActiveLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))));
-            this.linkLabel2.AutoSize = true;
-            this.linkLabel2.DisabledLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
-            this.linkLabel2.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily.ToString(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.linkLabel2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))));
-            this.linkLabel2.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-            this.linkLabel2.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
-            this.linkLabel2.Location = new System.Drawing.Point(41, 18);
-            this.linkLabel2.Name = "linkLabel2";
-            this.linkLabel2.Size = new System.Drawing.Size(141, 17);
-            this.linkLabel2.TabIndex = 38;
-            this.linkLabel2.TabStop = true;
-            this.linkLabel2.Text = "Monitor More Servers";
-            this.linkLabel2.VisitedLinkColor = System.Drawing.Color.White;
-            this.linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
+            this.monitorMoreServersLink.ActiveLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))));
+            this.monitorMoreServersLink.AutoSize = true;
+            this.monitorMoreServersLink.DisabledLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.monitorMoreServersLink.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily.ToString(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.monitorMoreServersLink.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))));
+            this.monitorMoreServersLink.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+            this.monitorMoreServersLink.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.monitorMoreServersLink.Location = new System.Drawing.Point(41, 18);
+            this.monitorMoreServersLink.Name = "monitorMoreServersLink";
+            this.monitorMoreServersLink.Size = new System.Drawing.Size(141, 17);
+            this.monitorMoreServersLink.TabIndex = 38;
+            this.monitorMoreServersLink.TabStop = true;
+            this.monitorMoreServersLink.Text = "Monitor More Servers";
+            this.monitorMoreServersLink.VisitedLinkColor = System.Drawing.Color.White;
+            this.monitorMoreServersLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.monitorMoreServersLink_LinkClicked);
             // 
             // MainTreeView
             // 

@@ -235,16 +235,16 @@ namespace SQLServerMonitor
             this.SQLCacheMemoryCriticalValue.WordWrap = false;
             this.SQLCacheMemoryCriticalValue.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ThresholdsTextbox_KeyPress);
             // 
-            // PageSplitsThresholdLabel
+            // BufferCacheThresholdLabel
             // 
-            this.PageSplitsThresholdLabel.BackColor = System.Drawing.Color.Transparent;
-            this.PageSplitsThresholdLabel.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily.ToString(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.PageSplitsThresholdLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(30)))), ((int)(((byte)(30)))), ((int)(((byte)(30)))));
-            this.PageSplitsThresholdLabel.Location = new System.Drawing.Point(12, 108);
-            this.PageSplitsThresholdLabel.Name = "PageSplitsThresholdLabel";
-            this.PageSplitsThresholdLabel.Size = new System.Drawing.Size(90, 35);
-            this.PageSplitsThresholdLabel.TabIndex = 43;
-            this.PageSplitsThresholdLabel.Text = "Buffer Cache     Hit Ratio";
+            this.BufferCacheThresholdLabel.BackColor = System.Drawing.Color.Transparent;
+            this.BufferCacheThresholdLabel.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily.ToString(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BufferCacheThresholdLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(30)))), ((int)(((byte)(30)))), ((int)(((byte)(30)))));
+            this.BufferCacheThresholdLabel.Location = new System.Drawing.Point(12, 108);
+            this.BufferCacheThresholdLabel.Name = "BufferCacheThresholdLabel";
+            this.BufferCacheThresholdLabel.Size = new System.Drawing.Size(90, 35);
+            this.BufferCacheThresholdLabel.TabIndex = 43;
+            this.BufferCacheThresholdLabel.Text = "Buffer Cache     Hit Ratio";
             // 
             // PageWritesWarningValue
             // 
@@ -444,17 +444,17 @@ namespace SQLServerMonitor
             this.ThresholdsBufferCachewarningunit.TabIndex = 76;
             this.ThresholdsBufferCachewarningunit.Text = "%";
             // 
-            // ThresholdsFreePageswarningnit
+            // ThresholdsFreePageswarningunit
             // 
-            this.ThresholdsFreePageswarningnit.AutoSize = true;
-            this.ThresholdsFreePageswarningnit.BackColor = System.Drawing.Color.Transparent;
-            this.ThresholdsFreePageswarningnit.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily.ToString(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ThresholdsFreePageswarningnit.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(50)))), ((int)(((byte)(50)))));
-            this.ThresholdsFreePageswarningnit.Location = new System.Drawing.Point(834, 46);
-            this.ThresholdsFreePageswarningnit.Name = "ThresholdsFreePageswarningnit";
-            this.ThresholdsFreePageswarningnit.Size = new System.Drawing.Size(27, 13);
-            this.ThresholdsFreePageswarningnit.TabIndex = 74;
-            this.ThresholdsFreePageswarningnit.Text = "nos.";
+            this.ThresholdsFreePageswarningunit.AutoSize = true;
+            this.ThresholdsFreePageswarningunit.BackColor = System.Drawing.Color.Transparent;
+            this.ThresholdsFreePageswarningunit.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily.ToString(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ThresholdsFreePageswarningunit.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(50)))), ((int)(((byte)(50)))));
+            this.ThresholdsFreePageswarningunit.Location = new System.Drawing.Point(834, 46);
+            this.ThresholdsFreePageswarningunit.Name = "ThresholdsFreePageswarningunit";
+            this.ThresholdsFreePageswarningunit.Size = new System.Drawing.Size(27, 13);
+            this.ThresholdsFreePageswarningunit.TabIndex = 74;
+            this.ThresholdsFreePageswarningunit.Text = "nos.";
             // 
             // ThresholdsPageWriteswarningunit
             // 
@@ -560,7 +560,7 @@ namespace SQLServerMonitor
             this.Controls.Add(this.FooterPanel);
             this.Controls.Add(this.ThresholdsSQLCachewarningunit);
             this.Controls.Add(this.HeaderPanel);
-            this.Controls.Add(this.ThresholdsFreePageswarningnit);
+            this.Controls.Add(this.ThresholdsFreePageswarningunit);
             this.Controls.Add(this.ThresholdsBufferCachewarningunit);
             this.Controls.Add(this.ThresholdPageReadswarningunit);
             this.Controls.Add(this.ThresholdsPageWriteswarningunit);

@@ -288,7 +288,7 @@ namespace SQLServerMonitor
         Label MemoryThresholdLabel;
         TextBox PageReadsCriticalValue;
         TextBox SQLCacheMemoryCriticalValue;
-        Label PageSplitsThresholdLabel;
+        Label BufferCacheThresholdLabel;
         Label DiskspaceThresholdLabel;
         TextBox PageWritesWarningValue;
         TextBox SQLCacheMemoryWarningValue;
@@ -396,7 +396,7 @@ namespace SQLServerMonitor
         Label ThresholdsPageReadscriticalunit;
         Label ThresholdsPageWritescriticalunit;
         Label ThresholdsPageWriteswarningunit;
-        Label ThresholdsFreePageswarningnit;
+        Label ThresholdsFreePageswarningunit;
         Label ThresholdsFreePagescriticalunit;
         Label ThresholdsBufferCachecriticalunit;
         Label ThresholdsBufferCachewarningunit;
@@ -445,7 +445,7 @@ namespace SQLServerMonitor
         private PictureBox ServicesListTitlePictBox;
         private TableLayoutPanel ServicesListTLP;
         private Panel ServicesListTLPPanel;
-        private Label CommunityTitleLabel;
+        private Label discoveryTitle;
         private LinkLabel SupportTitleLabel;
         private LinkLabel FeedBackTitleLabel;
         private FontDialog fontDialog1;
@@ -457,8 +457,8 @@ namespace SQLServerMonitor
 
         private Panel moreFreeToolsPanel;
         private Button monitorMoreServersButton;
-        private LinkLabel linkLabel2;
-        private Label label1;
+        private LinkLabel monitorMoreServersLink;
+        private Label footerSeparatorLabel;
         private Label SQLInstanceNameLabel;
         private Label SQLInstanceNameValue;
         private PictureBox pictureBox_OPM;

@@ -721,7 +721,7 @@ namespace SQLServerMonitor
                 if (testCount == machineCount)
                 {
                     MakeReportPictBox.Enabled = true;
-                    CommunityTitleLabel.Enabled = true;
+                    discoveryTitle.Enabled = true;
                 }
                 // The error dialog is shown only when refreshFlag is 0, which keeps repeated
                 // failures silent when refreshFlag is set.
