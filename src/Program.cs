@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Reflection;
-using SQLServerMonitor;
-using System.Threading;
 using System.Runtime.InteropServices;
 
 namespace SQLServerMonitor

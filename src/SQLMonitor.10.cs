@@ -1,18 +1,7 @@
 using System;
-using Microsoft.Win32;
 using System.Windows.Forms;
-using System.Drawing;
 using System.Collections;
-using System.Data.SqlClient;
-using System.Management;
-using ChartDirector;
-using PdfSharp;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using System.Net.Mail;
-using Newtonsoft.Json;
 
-   
     namespace SQLServerMonitor
     {
         public partial class SQLMonitor : Form

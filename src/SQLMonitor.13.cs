@@ -1,25 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Management;
-using System.Net.NetworkInformation;
-using ChartDirector;
 using System.Threading;
-using System.Net.Mail;
-using System.Data.SqlClient;
-using SQLServerMonitor;
 using SQLServerMonitor.Properties;
-using System.Drawing.Drawing2D;
-using System.Xml.Xsl;
-using System.Xml.Schema;
-using System.Data.OleDb;
-using System.Security.Principal;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
-using System.Web;
-using System.Net.Sockets;
-using System.Runtime.Remoting;
-using System.Security.Cryptography.X509Certificates;
 
 namespace SQLServerMonitor
 {

@@ -1,19 +1,10 @@
 using System;
 using System.Drawing;
 using System.Collections;
-using System.ComponentModel;
 using System.Windows.Forms;
-using ChartDirector;
 using System.Threading;
-using System.Data;
-using System.Linq;
-using Newtonsoft.Json;
-using System.Drawing.Imaging;
-using SQLServerMonitor;
 using SQLServerMonitor.Properties;
-using PdfSharp.Pdf;
 using System.Text;
-using System.Security.Cryptography;
 
 
 namespace SQLServerMonitor

@@ -4,10 +4,8 @@ using System.IO;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Threading;
-using System.Management;
 using System.Net;
 using System.ComponentModel;
-using System.Timers;
 using System.Collections;
 using System.Data;
 using ChartDirector;
@@ -15,8 +13,6 @@ using Newtonsoft.Json.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Web;
-using Microsoft.Win32;
-using System.IO.Compression;
 using System.Linq;
 
 namespace SQLServerMonitor

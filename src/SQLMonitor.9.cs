@@ -1,8 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Text;
-using System.Collections;
-using System.Windows.Forms;
 using ChartDirector;
 namespace SQLServerMonitor
 {

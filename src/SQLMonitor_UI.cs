@@ -4,18 +4,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using System.Net;
 using System.Linq;
-using System.Management;
-using Newtonsoft.Json;
-using System.Resources;
-using System.ComponentModel;
-using System.Security.Cryptography;
-using System.Data;
-using ChartDirector;
-using System.Web.Script.Serialization;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
 namespace SQLServerMonitor
 {
     public partial class SQLMonitor : System.Windows.Forms.Form
