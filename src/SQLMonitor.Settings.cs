@@ -163,7 +163,7 @@ namespace SQLServerMonitor
 		{
             String filename = Application.StartupPath + @"\sd.sdf";
 
-            bool server1Exists = false;
+            bool serverExists = false;
 
 			try
 			{
@@ -255,7 +255,7 @@ namespace SQLServerMonitor
                                 else if (data[5] == "null")
                                     ConfigHash["Server1_Password"] = null;
 
-                                server1Exists = true;
+                                serverExists = true;
                             }
                             else if (dataRow.StartsWith("Host2"))
                             {
@@ -282,7 +282,7 @@ namespace SQLServerMonitor
                                 else if (data[5] == "null")
                                     ConfigHash["Server2_Password"] = null;
 
-                                server1Exists = true;
+                                serverExists = true;
                             }
                         }
                         catch (Exception)
@@ -291,7 +291,7 @@ namespace SQLServerMonitor
                         }
 					}
 					sr.Close();
-					if (server1Exists == true)
+					if (serverExists == true)
 						return true;
 					else
 						return false;

@@ -147,9 +147,9 @@ namespace SQLServerMonitor
                         showurl = (string)Ad["URL"];
                         hyperlink = creatorImage.Substring(1);
                         imageurl =  "https://creator.zoho.com/publish" + hyperlink + "&privatelink=" + PId;
-                        if(((object)Ad["Show_all_regions"]).ToString().Contains("Yes"))
+                        if(Ad["Show_all_regions"].ToString().Contains("Yes"))
                         {
-                            Exclude_RG_List = ((object)Ad["Exclude_countries"]).ToString().ToLower();
+                            Exclude_RG_List = Ad["Exclude_countries"].ToString().ToLower();
                             Country_Exists_Check(Exclude_RG_List);
                             if (Nil_check || !Country_present)
                             {
@@ -160,7 +160,7 @@ namespace SQLServerMonitor
                         }
                         else
                         {
-                            Include_RG_List = ((object)Ad["Include_countries"]).ToString().ToLower();
+                            Include_RG_List = Ad["Include_countries"].ToString().ToLower();
                             Country_Exists_Check(Include_RG_List);
                             if (Country_present)
                             {
@@ -403,7 +403,7 @@ namespace SQLServerMonitor
         /// </summary>
         public void DiscoverSQLServers()
         {
-            int noInstancePresent = 0;
+            int serversFound = 0;
             System.Data.Sql.SqlDataSourceEnumerator instance=null;
             string tempversion, tempInstanceName;
             TreeNode tempnode;
@@ -418,45 +418,45 @@ namespace SQLServerMonitor
                 {
                     tempInstanceName = Convert.ToString(dtable.Rows[i]["InstanceName"]);
                     tempversion = Convert.ToString(dtable.Rows[i]["Version"]);
-                    if (tempversion != "" && sqldisc.discoverSQLServersVersionHash[(dtable.Rows[i][0].ToString().ToLower())] == null)
+                    if (tempversion != "" && sqldisc.discoverSQLServersVersionHash[dtable.Rows[i][0].ToString().ToLower()] == null)
                     {
                         tempnode = sqldisc.SqlTreeView.Nodes.OfType<TreeNode>().FirstOrDefault(n => n.Text.Contains(dtable.Rows[i][0].ToString()));
                         if (tempnode == null)
                         {
 			    tempnode = new TreeNode("");
-                            tempnode.Tag = ((dtable.Rows[i][0].ToString())).ToLower();
+                            tempnode.Tag = dtable.Rows[i][0].ToString().ToLower();
                             if (tempversion.StartsWith("12"))
                             {
-				sqldisc.discoverSQLServersVersionHash[(dtable.Rows[i][0].ToString().ToLower())] = "MsSql 2014";
+				sqldisc.discoverSQLServersVersionHash[dtable.Rows[i][0].ToString().ToLower()] = "MsSql 2014";
                                 AddNode(tempnode);
                             }
 			    if (tempversion.StartsWith("11"))
                             {
-				sqldisc.discoverSQLServersVersionHash[(dtable.Rows[i][0].ToString().ToLower())] = "MsSql 2012";
+				sqldisc.discoverSQLServersVersionHash[dtable.Rows[i][0].ToString().ToLower()] = "MsSql 2012";
                                 AddNode(tempnode);
                             }
                             if (tempversion.StartsWith("10"))
                             {
-				sqldisc.discoverSQLServersVersionHash[(dtable.Rows[i][0].ToString().ToLower())] = "MsSql 2008";
+				sqldisc.discoverSQLServersVersionHash[dtable.Rows[i][0].ToString().ToLower()] = "MsSql 2008";
                                 AddNode(tempnode);
                             }
                             else if (tempversion.StartsWith("9"))
                             {
-				sqldisc.discoverSQLServersVersionHash[(dtable.Rows[i][0].ToString().ToLower())] = "MsSql 2005";
+				sqldisc.discoverSQLServersVersionHash[dtable.Rows[i][0].ToString().ToLower()] = "MsSql 2005";
                                 AddNode(tempnode);
                             }
                             else if (tempversion.StartsWith("8"))
                             {
-				sqldisc.discoverSQLServersVersionHash[(dtable.Rows[i][0].ToString().ToLower())] = "MsSql 2000";
+				sqldisc.discoverSQLServersVersionHash[dtable.Rows[i][0].ToString().ToLower()] = "MsSql 2000";
                                 AddNode(tempnode);
                             }
                             // Only a server listed with its version counts as found.
                             if (tempnode.TreeView != null)
-                                noInstancePresent = 1;
+                                serversFound = 1;
                         }
                     } 
                 }
-                if (noInstancePresent == 0)
+                if (serversFound == 0)
                     sqldisc.LoadingLabel.Text = "No Servers found";
                 if (sqldisc.SqlTreeView.Nodes.Count == 1)
                     sqldisc.SelectMessageLabel.Text = "Select Server to Monitor";
@@ -520,7 +520,6 @@ namespace SQLServerMonitor
         {
             try
             {
-                ComponentResourceManager resources = new ComponentResourceManager(typeof(SQLMonitor));
                 RedStatus = Properties.Resources.status_red;
                 OrangeStatus = Properties.Resources.status_orange;
                 GreenStatus = Properties.Resources.status_green;
