@@ -204,14 +204,10 @@ namespace SQLServerMonitor
         /// </summary>
         public int getRelativeWidth(int w)
         {
-            double factor = 0.0, curW = 0.0;
-            curW = Convert.ToDouble(SQLMonitor.formWidth);
             // formWidth is static, so every instance scales against the same width; if it is still
             // 0, every position collapses to 0.
-            factor = Convert.ToDouble(curW / 651);
-            double rw = factor * w;
-            int retVal = Convert.ToInt32(rw);
-            return retVal;
+            double factor = Convert.ToDouble(SQLMonitor.formWidth) / 651;
+            return Convert.ToInt32(factor * w);
         }
 
         /// <summary>
@@ -221,12 +217,8 @@ namespace SQLServerMonitor
         /// </summary>
         public int getRelativeHeight(int h)
         {
-            double factor = 0.0, curH = 0.0;
-            curH = Convert.ToDouble(SQLMonitor.formHeight);
-            factor = Convert.ToDouble(curH / 601);
-            double rh = factor * h;
-            int retVal = Convert.ToInt32(rh);
-            return retVal;
+            double factor = Convert.ToDouble(SQLMonitor.formHeight) / 601;
+            return Convert.ToInt32(factor * h);
         }
         /*
          * Dashboard Window show CPU, Memory, Disk Usage in Text and also as graph

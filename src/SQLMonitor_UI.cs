@@ -40,8 +40,8 @@ namespace SQLServerMonitor
                     // empty value, the image from the previous refresh stays in place. A threshold
                     // in ConfigHash that cannot be parsed throws, and only this chart is skipped.
                     if (SqlHash["CPU"] != null && SqlHash["CPU"].ToString() != string.Empty && SqlHash["CPU"].ToString() != "NA")
-                        CPUUsageBarChart.Image = (Image)(ChartUtil.DrawbarCharts(Convert.ToDouble(SqlHash["CPU"]),
-                           Convert.ToDouble(ConfigHash["CpuWarn"]), Convert.ToDouble(ConfigHash["CpuCritic"])));
+                        CPUUsageBarChart.Image = ChartUtil.DrawbarCharts(Convert.ToDouble(SqlHash["CPU"]),
+                           Convert.ToDouble(ConfigHash["CpuWarn"]), Convert.ToDouble(ConfigHash["CpuCritic"]));
                 }
                 catch (Exception ex)
                 {
@@ -51,8 +51,8 @@ namespace SQLServerMonitor
                 try
                 {
                     if (SqlHash["MemoryUsage"] != null && SqlHash["MemoryUsage"].ToString() != string.Empty && SqlHash["MemoryUsage"].ToString() != "NA")
-                        MemoryUsageBarChart.Image = (Image)(ChartUtil.DrawbarCharts(Convert.ToDouble(SqlHash["MemoryUsage"]),
-                        Convert.ToDouble(ConfigHash["MemoryWarn"]), Convert.ToDouble(ConfigHash["MemoryCritic"])));
+                        MemoryUsageBarChart.Image = ChartUtil.DrawbarCharts(Convert.ToDouble(SqlHash["MemoryUsage"]),
+                        Convert.ToDouble(ConfigHash["MemoryWarn"]), Convert.ToDouble(ConfigHash["MemoryCritic"]));
 
                 }
                 catch (Exception ex)
@@ -63,8 +63,8 @@ namespace SQLServerMonitor
                 try
                 {
                     if (SqlHash["DiskUsage"] != null && SqlHash["DiskUsage"].ToString() != string.Empty && SqlHash["DiskUsage"].ToString() != "NA")
-                        DiskspaceUsageBarChart.Image = (Image)(ChartUtil.DrawbarCharts(Convert.ToDouble(SqlHash["DiskUsage"]),
-                        Convert.ToDouble(ConfigHash["DiskWarn"]), Convert.ToDouble(ConfigHash["DiskCritic"])));
+                        DiskspaceUsageBarChart.Image = ChartUtil.DrawbarCharts(Convert.ToDouble(SqlHash["DiskUsage"]),
+                        Convert.ToDouble(ConfigHash["DiskWarn"]), Convert.ToDouble(ConfigHash["DiskCritic"]));
 
                 }
                 catch (Exception ex)
