@@ -645,10 +645,10 @@ using System.Collections;
             {
                 try
                 {
-                    // check1 marks a freshly built view, so Click handlers are attached only once.
+                    // viewBuilt marks a freshly built view, so Click handlers are attached only once.
                     // If they were attached on every refresh, each click would fire the handler
                     // once for every refresh that had run.
-                    int check1 = 0;
+                    int viewBuilt = 0;
                     if (InvokeRequired)
                     {
                         MakeDB DB = new MakeDB(MakeDBDetails);
@@ -679,7 +679,7 @@ using System.Collections;
                                 // The view's panel is added to the shared container only once,
                                 // when it is built, so refreshes do not add duplicate controls.
                                 DBDetailsTextPanel.Controls.Add(Sql1.DatabaseDetailsTextPanel);
-                                check1 = 1;
+                                viewBuilt = 1;
                             }
 
                             // Figures are read under keys of the form "DB" plus the index plus a
@@ -701,14 +701,14 @@ using System.Collections;
 
                                 Sql1.TransactionsPersecValue[i].Text = dthash["DB" + i.ToString() + "_TransactionsPersec"].ToString();
 
-                                if (check1 == 1)
+                                if (viewBuilt == 1)
                                 {
-                                    // Server 1's database panels share IndividualDBControl_Click.
+                                    // Server 1's database panels share Server1DBControl_Click.
                                     // The picture box, the name label and the title panel all
                                     // respond, so a click anywhere on the header is handled.
-                                    Sql1.IndividualDBControlPictbox[i].Click += new System.EventHandler(IndividualDBControl_Click);
-                                    Sql1.IndividualDBNameLabel[i].Click += new System.EventHandler(IndividualDBControl_Click);
-                                    Sql1.IndividualDBTitlePanel[i].Click += new System.EventHandler(IndividualDBControl_Click);
+                                    Sql1.IndividualDBControlPictbox[i].Click += new System.EventHandler(Server1DBControl_Click);
+                                    Sql1.IndividualDBNameLabel[i].Click += new System.EventHandler(Server1DBControl_Click);
+                                    Sql1.IndividualDBTitlePanel[i].Click += new System.EventHandler(Server1DBControl_Click);
                                 }
                             }
 
@@ -725,7 +725,7 @@ using System.Collections;
 
                                 Sql2.DrawDBPanels();
                                 DBDetailsTextPanel.Controls.Add(Sql2.DatabaseDetailsTextPanel);
-                                check1 = 1;
+                                viewBuilt = 1;
                             }
 
                             for (int i = 0; i < Convert.ToInt32(dthash["DBCount"]) - 1; i++)
@@ -743,13 +743,13 @@ using System.Collections;
 
                                 Sql2.TransactionsPersecValue[i].Text = dthash["DB" + i.ToString() + "_TransactionsPersec"].ToString();
 
-                                if (check1 == 1)
+                                if (viewBuilt == 1)
                                 {
-                                    // Server 2 uses IndividualDBControl1_Click, which keeps its
+                                    // Server 2 uses Server2DBControl_Click, which keeps its
                                     // clicks apart from server 1's handler.
-                                    Sql2.IndividualDBControlPictbox[i].Click += new System.EventHandler(IndividualDBControl1_Click);
-                                    Sql2.IndividualDBNameLabel[i].Click += new System.EventHandler(IndividualDBControl1_Click);
-                                    Sql2.IndividualDBTitlePanel[i].Click += new System.EventHandler(IndividualDBControl1_Click);
+                                    Sql2.IndividualDBControlPictbox[i].Click += new System.EventHandler(Server2DBControl_Click);
+                                    Sql2.IndividualDBNameLabel[i].Click += new System.EventHandler(Server2DBControl_Click);
+                                    Sql2.IndividualDBTitlePanel[i].Click += new System.EventHandler(Server2DBControl_Click);
                                 }
                             }
                         }

@@ -574,7 +574,7 @@ namespace SQLServerMonitor
         /// other sender type is cast to PictureBox and throws InvalidCastException if it is not
         /// one.
         /// </summary>
-        public void IndividualDBControl_Click(Object sender, EventArgs e)
+        public void Server1DBControl_Click(Object sender, EventArgs e)
         {
             
            
@@ -640,9 +640,9 @@ namespace SQLServerMonitor
             }
         }
          /// <summary>
-         /// This mirrors IndividualDBControl_Click for the second server, using Sql2 and Sql2Hash.
+         /// This mirrors Server1DBControl_Click for the second server, using Sql2 and Sql2Hash.
          /// </summary>
-         public void IndividualDBControl1_Click(Object sender, EventArgs e)
+         public void Server2DBControl_Click(Object sender, EventArgs e)
          {
             
              int tag;

@@ -154,10 +154,10 @@ public class MonitorFormTests
         // the second database's panel opens and closes
         monitor.MainTreeView.SelectedNode = monitor.MainTreeView.Nodes[0].Nodes[2];
         Assert.False(monitor.Sql1.IndividualDBTextPanel[1].Visible);
-        monitor.IndividualDBControl_Click(monitor.Sql1.IndividualDBTitlePanel[1], EventArgs.Empty);
+        monitor.Server1DBControl_Click(monitor.Sql1.IndividualDBTitlePanel[1], EventArgs.Empty);
         Assert.True(monitor.Sql1.IndividualDBTextPanel[1].Visible);
         Assert.Equal("msdb", monitor.Sql1.IndividualDBNameLabel[2].Text);
-        monitor.IndividualDBControl_Click(monitor.Sql1.IndividualDBTitlePanel[1], EventArgs.Empty);
+        monitor.Server1DBControl_Click(monitor.Sql1.IndividualDBTitlePanel[1], EventArgs.Empty);
         Assert.False(monitor.Sql1.IndividualDBTextPanel[1].Visible);
         FormDriver.Close(monitor);
     }
