@@ -215,7 +215,7 @@ namespace SQLServerMonitor
                     ConfigHash["Server1_Password"] = wk1.Password;
                     ConfigHash["Server1_InstanceName"] = wk1.InstanceName;
                     fileMutex.WaitOne();
-                    bool resu = WriteToFile();
+                    WriteToFile();
                     fileMutex.ReleaseMutex();
 
                     if (Sql1Hash == null)//not put into hash yet-->first time only
@@ -368,7 +368,7 @@ namespace SQLServerMonitor
                     ConfigHash["Server2_Password"] = wk2.Password;
                     ConfigHash["Server2_InstanceName"] = wk2.InstanceName;
                     fileMutex.WaitOne();
-                    bool resulta = WriteToFile();
+                    WriteToFile();
                     fileMutex.ReleaseMutex();
 
                     if (Sql2Hash == null)
@@ -784,7 +784,7 @@ namespace SQLServerMonitor
                 fileMutex.WaitOne();
                 // fileMutex keeps this write from overlapping the writes made by the connection
                 // callbacks.
-                bool resul = WriteToFile();
+                WriteToFile();
                 fileMutex.ReleaseMutex();
             }
             catch (Exception ex)

@@ -502,10 +502,8 @@ namespace SQLServerMonitor
                 settingsClick();
                 int nodeCount = 0;
                 discoveryTitle.Enabled = true;
-                string templatemachine = null;
-                string templateinstance = null;
-                string template7;
-                string template8;
+                string firstMachine = null;
+                string secondMachine = null;
 
                 // The first checked node becomes server 1's machine and the second becomes server
                 // 2's. Every checked node must carry a Tag, because its Tag text is used as the
@@ -517,11 +515,11 @@ namespace SQLServerMonitor
                         nodeCount++;
                         if (nodeCount == 1)
                         {
-                            templatemachine = tn.Tag.ToString().Trim();
+                            firstMachine = tn.Tag.ToString().Trim();
                         }
                         else if (nodeCount == 2)
                         {
-                            templateinstance = tn.Tag.ToString().Trim();
+                            secondMachine = tn.Tag.ToString().Trim();
                         }
                     }
                     // This check runs after each node. As soon as a third checked node is found,
@@ -543,8 +541,6 @@ namespace SQLServerMonitor
                 }
                 else if (nodeCount == 1)
                 {
-                    template7 = "";
-
                     // With a single pick, server 1 is filled only when its machine name is empty.
                     // Otherwise server 2 is overwritten, and whatever server 2 held before is
                     // lost.
@@ -552,17 +548,17 @@ namespace SQLServerMonitor
                     {
                         // Instance, domain, user and password are cleared so that credentials from
                         // a previous machine are never paired with the newly picked one.
-                        Server1MachineNameValue.Text = templatemachine.Trim();
-                        Server1DomainNameValue.Text = template7;
+                        Server1MachineNameValue.Text = firstMachine.Trim();
+                        Server1DomainNameValue.Text = "";
                         Server1InstanceNameValue.Text = "";
                         Server1UserNameValue.Text = "";
                         Server1PasswordValue.Text = "";
                     }
                     else
                     {
-                        Server2MachineNameValue.Text = templatemachine.Trim();
+                        Server2MachineNameValue.Text = firstMachine.Trim();
                         Server2InstanceNameValue.Text = "";
-                        Server2DomainNameValue.Text = template7;
+                        Server2DomainNameValue.Text = "";
                         Server2UserNameValue.Text = "";
                         Server2PasswordValue.Text = "";
                     }
@@ -598,17 +594,14 @@ namespace SQLServerMonitor
                 {
                     // With two picks, both server slots are replaced outright, whatever they held
                     // before.
-                    template7 = "";
-                    template8 = "";
+                    Server1MachineNameValue.Text = firstMachine;
+                    Server2MachineNameValue.Text = secondMachine;
 
-                    Server1MachineNameValue.Text = templatemachine;
-                    Server2MachineNameValue.Text = templateinstance;
-
-                    Server1DomainNameValue.Text = template7;
+                    Server1DomainNameValue.Text = "";
                     Server1UserNameValue.Text = "";
                     Server1PasswordValue.Text = "";
 
-                    Server2DomainNameValue.Text = template8;
+                    Server2DomainNameValue.Text = "";
                     Server2UserNameValue.Text = "";
                     Server2PasswordValue.Text = "";
                     // Both instance names are cleared, so every field of either server has to be

@@ -181,7 +181,7 @@ namespace SQLServerMonitor
             try
             {
                 e.DrawDefault = false;
-                string truncargServerName;
+                string truncatedServerName;
                 TreeNode editNode = e.Node;
 
                 Graphics graphics = e.Graphics;
@@ -208,11 +208,11 @@ namespace SQLServerMonitor
                         graphics.DrawImage(MainTreeView.ImageList.Images[9], MainTreeView.Width - getRelativeWidth(20), e.Bounds.Y + getRelativeHeight(7));
                         // The name may use the tree width less 35 units, which leaves room for the
                         // server icon on the left and the close icon on the right.
-                        truncargServerName = getStringAfterTruncating(e.Node.Text, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), MainTreeView.Width - getRelativeWidth(35));
-                        graphics.DrawString(truncargServerName, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, nodeBounds3);
+                        truncatedServerName = getStringAfterTruncating(e.Node.Text, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), MainTreeView.Width - getRelativeWidth(35));
+                        graphics.DrawString(truncatedServerName, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, nodeBounds3);
                         // The tooltip is set only when the name was shortened, so a fully shown
                         // name gets no tooltip.
-                        if (String.Compare(truncargServerName, e.Node.Text.ToString()) != 0)
+                        if (String.Compare(truncatedServerName, e.Node.Text.ToString()) != 0)
                         {
                             e.Node.ToolTipText = e.Node.Text;
                         }
@@ -245,9 +245,9 @@ namespace SQLServerMonitor
                     {
                         graphics.DrawImage(MainTreeView.ImageList.Images[0], getRelativeWidth(7), e.Bounds.Y + getRelativeHeight(7));
                         graphics.DrawImage(MainTreeView.ImageList.Images[10], MainTreeView.Width - getRelativeWidth(20), e.Bounds.Y + getRelativeHeight(7));
-                        truncargServerName = getStringAfterTruncating(e.Node.Text, new System.Drawing.Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), MainTreeView.Width - getRelativeWidth(35));
-                        graphics.DrawString(truncargServerName, new System.Drawing.Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, nodeBounds3);
-                        if (String.Compare(truncargServerName, e.Node.Text.ToString()) != 0)
+                        truncatedServerName = getStringAfterTruncating(e.Node.Text, new System.Drawing.Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), MainTreeView.Width - getRelativeWidth(35));
+                        graphics.DrawString(truncatedServerName, new System.Drawing.Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, nodeBounds3);
+                        if (String.Compare(truncatedServerName, e.Node.Text.ToString()) != 0)
                         {
                             e.Node.ToolTipText = e.Node.Text;
                         }

@@ -582,13 +582,13 @@ namespace SQLServerMonitor
             string ClassType = sender.GetType().Name;
             if (string.Compare(ClassType, "Label", true) == 0)
             {
-                Label blbl = (Label)sender;
-                tag = Convert.ToInt32(blbl.Tag);
+                Label clickedLabel = (Label)sender;
+                tag = Convert.ToInt32(clickedLabel.Tag);
             }
             else if (string.Compare(ClassType, "Panel", true) == 0)
             {
-                Panel bpnl = (Panel)sender;
-                tag = Convert.ToInt32(bpnl.Tag);
+                Panel clickedPanel = (Panel)sender;
+                tag = Convert.ToInt32(clickedPanel.Tag);
             }
             else
             {
@@ -649,13 +649,13 @@ namespace SQLServerMonitor
              string ClassType = sender.GetType().Name;
              if (string.Compare(ClassType, "Label", true) == 0)
              {
-                 Label blbl = (Label)sender;
-                 tag = Convert.ToInt32(blbl.Tag);
+                 Label clickedLabel = (Label)sender;
+                 tag = Convert.ToInt32(clickedLabel.Tag);
              }
              else if (string.Compare(ClassType, "Panel", true) == 0)
              {
-                 Panel bpnl = (Panel)sender;
-                 tag = Convert.ToInt32(bpnl.Tag);
+                 Panel clickedPanel = (Panel)sender;
+                 tag = Convert.ToInt32(clickedPanel.Tag);
              }
              else
              {
