@@ -182,7 +182,6 @@ namespace SQLServerMonitor
             {
                 e.DrawDefault = false;
                 string truncatedServerName;
-                TreeNode editNode = e.Node;
 
                 Graphics graphics = e.Graphics;
                 // DrawDefault is off, so every pixel of each node comes from this handler. The
@@ -190,16 +189,15 @@ namespace SQLServerMonitor
                 // and 42 units left for child nodes, so it also covers the indent area. The width
                 // is widened by the same amount so the highlight still reaches the right edge of
                 // the tree.
-                Rectangle nodeBounds = new Rectangle(e.Node.Bounds.X - getRelativeWidth(25), e.Node.Bounds.Y, MainTreeView.Width + getRelativeWidth(25), e.Node.Bounds.Height + getRelativeHeight(2));
-                Rectangle nodeBounds1 = new Rectangle(e.Node.Bounds.X - getRelativeWidth(42), e.Node.Bounds.Y, MainTreeView.Width + getRelativeWidth(42), e.Node.Bounds.Height + getRelativeHeight(2));
-                Rectangle nodeBounds2 = new Rectangle(e.Node.Bounds.X + getRelativeWidth(5), (e.Node.Bounds.Y) + getRelativeHeight(6), MainTreeView.Width, e.Node.Bounds.Height);
-                Rectangle nodeBounds3 = new Rectangle(e.Node.Bounds.X + getRelativeWidth(5), (e.Node.Bounds.Y) + getRelativeHeight(6), MainTreeView.Width, e.Node.Bounds.Height);
+                Rectangle rootHighlightBounds = new Rectangle(e.Node.Bounds.X - getRelativeWidth(25), e.Node.Bounds.Y, MainTreeView.Width + getRelativeWidth(25), e.Node.Bounds.Height + getRelativeHeight(2));
+                Rectangle childHighlightBounds = new Rectangle(e.Node.Bounds.X - getRelativeWidth(42), e.Node.Bounds.Y, MainTreeView.Width + getRelativeWidth(42), e.Node.Bounds.Height + getRelativeHeight(2));
+                Rectangle textBounds = new Rectangle(e.Node.Bounds.X + getRelativeWidth(5), (e.Node.Bounds.Y) + getRelativeHeight(6), MainTreeView.Width, e.Node.Bounds.Height);
                 if (e.Node == MainTreeView.SelectedNode)
                 {
-                    LinearGradientBrush brush = new LinearGradientBrush(nodeBounds, Color.FromArgb(220, 220, 220), Color.FromArgb(220, 220, 220), LinearGradientMode.Vertical);
+                    LinearGradientBrush brush = new LinearGradientBrush(rootHighlightBounds, Color.FromArgb(220, 220, 220), Color.FromArgb(220, 220, 220), LinearGradientMode.Vertical);
                     if (e.Node.Level == 0)
                     {
-                        graphics.FillRectangle(brush, nodeBounds);
+                        graphics.FillRectangle(brush, rootHighlightBounds);
                         // Image 0 is the server icon for root nodes. Image 9 is the close icon
                         // drawn at 20 units from the right edge while the node is selected; image
                         // 10 is used when it is not. The click test in MainTreeView_NodeMouseClick
@@ -209,7 +207,7 @@ namespace SQLServerMonitor
                         // The name may use the tree width less 35 units, which leaves room for the
                         // server icon on the left and the close icon on the right.
                         truncatedServerName = getStringAfterTruncating(e.Node.Text, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), MainTreeView.Width - getRelativeWidth(35));
-                        graphics.DrawString(truncatedServerName, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, nodeBounds3);
+                        graphics.DrawString(truncatedServerName, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, textBounds);
                         // The tooltip is set only when the name was shortened, so a fully shown
                         // name gets no tooltip.
                         if (String.Compare(truncatedServerName, e.Node.Text.ToString()) != 0)
@@ -219,7 +217,7 @@ namespace SQLServerMonitor
                     }
                     else
                     {
-                        graphics.FillRectangle(brush, nodeBounds1);
+                        graphics.FillRectangle(brush, childHighlightBounds);
                         // Child icons are chosen from the parent position and the child position.
                         // Children of the first root use images 1 to 4 (Index + 1), and children
                         // of the second root use images 5 to 8 (Index + 5). For example, child 3
@@ -235,7 +233,7 @@ namespace SQLServerMonitor
                         {
                             graphics.DrawImage(MainTreeView.ImageList.Images[e.Node.Index + 5], 26, e.Node.Bounds.Y + getRelativeHeight(6));
                         }
-                        graphics.DrawString(e.Node.Text, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, nodeBounds2);
+                        graphics.DrawString(e.Node.Text, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, textBounds);
                     }
                     brush.Dispose();
                 }
@@ -246,7 +244,7 @@ namespace SQLServerMonitor
                         graphics.DrawImage(MainTreeView.ImageList.Images[0], getRelativeWidth(7), e.Bounds.Y + getRelativeHeight(7));
                         graphics.DrawImage(MainTreeView.ImageList.Images[10], MainTreeView.Width - getRelativeWidth(20), e.Bounds.Y + getRelativeHeight(7));
                         truncatedServerName = getStringAfterTruncating(e.Node.Text, new System.Drawing.Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), MainTreeView.Width - getRelativeWidth(35));
-                        graphics.DrawString(truncatedServerName, new System.Drawing.Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, nodeBounds3);
+                        graphics.DrawString(truncatedServerName, new System.Drawing.Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, textBounds);
                         if (String.Compare(truncatedServerName, e.Node.Text.ToString()) != 0)
                         {
                             e.Node.ToolTipText = e.Node.Text;
@@ -265,7 +263,7 @@ namespace SQLServerMonitor
                         // The name is measured with the 9 point font but drawn with 8.5 point, so
                         // the drawn text is a little narrower than the width it was checked
                         // against.
-                        graphics.DrawString(getStringAfterTruncating(e.Node.Text, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Point, 0), MainTreeView.Width - 25), new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 8.5f, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, nodeBounds2);
+                        graphics.DrawString(getStringAfterTruncating(e.Node.Text, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 9, FontStyle.Regular, GraphicsUnit.Point, 0), MainTreeView.Width - 25), new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 8.5f, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, textBounds);
                     }
                 }
             }
