@@ -369,7 +369,7 @@ namespace SQLServerMonitor
 			if (String.Equals(serv2InstanceName, "SERVER", StringComparison.OrdinalIgnoreCase) || String.Equals(serv2InstanceName, "MSSQLSERVER", StringComparison.OrdinalIgnoreCase)|| String.Equals(serv2InstanceName, "Default", StringComparison.OrdinalIgnoreCase))
 		        serv2InstanceName = "";
 
-            if (String.Compare((Server1MachineNameValue.Text.Trim().ToString() + serv1InstanceName), (Server2MachineNameValue.Text.Trim().ToString() + serv2InstanceName), true) == 0)
+            if (String.Compare((Server1MachineNameValue.Text.Trim() + serv1InstanceName), (Server2MachineNameValue.Text.Trim() + serv2InstanceName), true) == 0)
             {
                 Server2MachineNameValue.Text = String.Empty;                
             }
@@ -383,7 +383,7 @@ namespace SQLServerMonitor
 			{
 				if (Server1MachineNameValue.Text.Trim() != string.Empty)
 				{
-                    if ((String.Compare(Server1MachineNameValue.Text.ToString(), SystemInformation.ComputerName.ToString(), true) != 0) && (String.Compare(Server1MachineNameValue.Text.ToString(), "Localhost", true) != 0) && (String.Compare(Server1MachineNameValue.Text.ToString(), (ConversionUtil.getIpAddress(SystemInformation.ComputerName.ToString())), true) != 0) && (String.Compare(Server1MachineNameValue.Text.ToString(), (ConversionUtil.getIpAddress("Localhost")), true) != 0))
+                    if ((String.Compare(Server1MachineNameValue.Text, SystemInformation.ComputerName, true) != 0) && (String.Compare(Server1MachineNameValue.Text, "Localhost", true) != 0) && (String.Compare(Server1MachineNameValue.Text, (ConversionUtil.getIpAddress(SystemInformation.ComputerName)), true) != 0) && (String.Compare(Server1MachineNameValue.Text, (ConversionUtil.getIpAddress("Localhost")), true) != 0))
                     {
                         if (Server1UserNameValue.Text.Trim() == string.Empty || Server1PasswordValue.Text.Trim() == string.Empty)
                         {
@@ -395,7 +395,7 @@ namespace SQLServerMonitor
 				}
 				if (Server2MachineNameValue.Text.Trim() != string.Empty)
 				{
-                    if ((String.Compare(Server2MachineNameValue.Text.ToString(), SystemInformation.ComputerName.ToString(), true) != 0) && (String.Compare(Server2MachineNameValue.Text.ToString(), "Localhost", true) != 0) && (String.Compare(Server2MachineNameValue.Text.ToString(), (ConversionUtil.getIpAddress(SystemInformation.ComputerName.ToString())), true) != 0) && (String.Compare(Server2MachineNameValue.Text.ToString(), (ConversionUtil.getIpAddress("Localhost")), true) != 0))
+                    if ((String.Compare(Server2MachineNameValue.Text, SystemInformation.ComputerName, true) != 0) && (String.Compare(Server2MachineNameValue.Text, "Localhost", true) != 0) && (String.Compare(Server2MachineNameValue.Text, (ConversionUtil.getIpAddress(SystemInformation.ComputerName)), true) != 0) && (String.Compare(Server2MachineNameValue.Text, (ConversionUtil.getIpAddress("Localhost")), true) != 0))
                     {
                         if (Server2UserNameValue.Text.Trim() == string.Empty || Server2PasswordValue.Text.Trim() == string.Empty)
                         {

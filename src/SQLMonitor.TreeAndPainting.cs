@@ -210,7 +210,7 @@ namespace SQLServerMonitor
                         graphics.DrawString(truncatedServerName, new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, textBounds);
                         // The tooltip is set only when the name was shortened, so a fully shown
                         // name gets no tooltip.
-                        if (String.Compare(truncatedServerName, e.Node.Text.ToString()) != 0)
+                        if (String.Compare(truncatedServerName, e.Node.Text) != 0)
                         {
                             e.Node.ToolTipText = e.Node.Text;
                         }
@@ -245,7 +245,7 @@ namespace SQLServerMonitor
                         graphics.DrawImage(MainTreeView.ImageList.Images[10], MainTreeView.Width - getRelativeWidth(20), e.Bounds.Y + getRelativeHeight(7));
                         truncatedServerName = getStringAfterTruncating(e.Node.Text, new System.Drawing.Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), MainTreeView.Width - getRelativeWidth(35));
                         graphics.DrawString(truncatedServerName, new System.Drawing.Font(SystemFonts.DefaultFont.FontFamily.ToString(), 10, FontStyle.Regular, GraphicsUnit.Point, 0), Brushes.Black, textBounds);
-                        if (String.Compare(truncatedServerName, e.Node.Text.ToString()) != 0)
+                        if (String.Compare(truncatedServerName, e.Node.Text) != 0)
                         {
                             e.Node.ToolTipText = e.Node.Text;
                         }
@@ -338,7 +338,7 @@ namespace SQLServerMonitor
                             // The settings file is written while fileMutex is held, so this write
                             // does not overlap other writes guarded by the same mutex.
                             fileMutex.WaitOne();
-                            bool writeResult = WriteToFile();
+                            WriteToFile();
                             fileMutex.ReleaseMutex();
 
                             // When another server remains, it is selected so that the details and
@@ -380,7 +380,7 @@ namespace SQLServerMonitor
                             wk2 = null;
 
                             fileMutex.WaitOne();
-                            bool writeResult = WriteToFile();
+                            WriteToFile();
                             fileMutex.ReleaseMutex();
 
                             if (sql1Node != null)
