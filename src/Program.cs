@@ -19,12 +19,12 @@ namespace SQLServerMonitor
             Assembly currentlyExecutingAssembly = Assembly.GetExecutingAssembly();
             // The Global prefix puts the mutex name in the machine-wide namespace, so a second
             // copy started from another session is detected too.
-            Mutex m = new Mutex(false, "Global\\" + ((GuidAttribute)currentlyExecutingAssembly.GetCustomAttributes(typeof(GuidAttribute), false)[0]).Value);
+            Mutex singleCopyMutex = new Mutex(false, "Global\\" + ((GuidAttribute)currentlyExecutingAssembly.GetCustomAttributes(typeof(GuidAttribute), false)[0]).Value);
             try
             {
                 // A zero timeout checks ownership without waiting; if another process holds the
                 // mutex, this copy shows the warning and exits before any form is created.
-                if (!m.WaitOne(0, false))
+                if (!singleCopyMutex.WaitOne(0, false))
                 {
                     MessageBox.Show("WelreRel Free SQL Health Monitor is already running");
                     return;
@@ -34,7 +34,7 @@ namespace SQLServerMonitor
             }
             finally
             {
-                if(m != null) m.Dispose();
+                if(singleCopyMutex != null) singleCopyMutex.Dispose();
             }
         }
     }
