@@ -209,10 +209,10 @@ namespace SQLServerMonitor
                 List<Hashtable> SrvList = (List<Hashtable>)SqlHash["ServicesList"];
                 for (int i = 1; i <= SrvList.Count; i++)
                 {
-                    Hashtable hashtable1 = SrvList.ElementAt(i - 1);
+                    Hashtable service = SrvList.ElementAt(i - 1);
                     servicelistlabel = new Label();
                     servicelistlabel.AutoEllipsis = true;
-                    servicelistlabel.Text = hashtable1["Name"].ToString();
+                    servicelistlabel.Text = service["Name"].ToString();
                     servicelistlabel.Width = 300;
                     servicelistlabel.TextAlign = ContentAlignment.MiddleLeft;
                     servicelistlabel.ForeColor = Color.FromArgb(70, 70, 70);
@@ -224,14 +224,14 @@ namespace SQLServerMonitor
                     servicelistlabel = new Label();
                     servicelistlabel.Width = 300;
                     servicelistlabel.AutoEllipsis = true;
-                    servicelistlabel.Text = hashtable1["DisplayName"].ToString();
+                    servicelistlabel.Text = service["DisplayName"].ToString();
                     servicelistlabel.TextAlign = ContentAlignment.MiddleLeft;
                     servicelistlabel.Font = new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     servicelistlabel.BackColor = Color.Transparent;
                     this.ServicesListTLP.Controls.Add(servicelistlabel, 1, i);
 
                     servicelistlabel = new Label();
-                    servicelistlabel.Text = hashtable1["State"].ToString();
+                    servicelistlabel.Text = service["State"].ToString();
                     servicelistlabel.AutoEllipsis = true;
                     servicelistlabel.Font = new Font(SystemFonts.DefaultFont.FontFamily.ToString(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     servicelistlabel.TextAlign = ContentAlignment.MiddleLeft;
@@ -240,7 +240,7 @@ namespace SQLServerMonitor
                     servicelistlabel.BackColor = Color.Transparent;
                     // The comparison is case-insensitive, so both "stopped" and "Stopped" turn
                     // red. Every other state is shown in black.
-                    if (string.Equals(hashtable1["State"].ToString(), "Stopped", StringComparison.OrdinalIgnoreCase))
+                    if (string.Equals(service["State"].ToString(), "Stopped", StringComparison.OrdinalIgnoreCase))
                     {
                         servicelistlabel.ForeColor = Color.Red;
                     }
@@ -720,8 +720,8 @@ namespace SQLServerMonitor
                     // (0x80070005)" is displayed as "Access denied ".
                     if (errmsg.Contains("("))
                     {
-                        string[] ttt = errmsg.Split('(');
-                        CustomMessage("Failed to Connect : " + macName + "\n\nError Information : " + ttt[0].ToString());
+                        string[] messageParts = errmsg.Split('(');
+                        CustomMessage("Failed to Connect : " + macName + "\n\nError Information : " + messageParts[0]);
                     }
                     else
                         CustomMessage("Failed to Connect : " + macName + "\n\nError Information : " + errmsg);
