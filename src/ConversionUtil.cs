@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using System.Net;
 
 
@@ -59,7 +58,7 @@ namespace SQLServerMonitor
         public static string ConvertMBtoGB(string mbValue)
         {
             double mbvalue = Convert.ToDouble(mbValue);
-            GBvalue = Convert.ToString(Math.Round(mbvalue / (1024), 2));
+            GBvalue = Convert.ToString(Math.Round(mbvalue / 1024, 2));
             return GBvalue;
         }
         /// <summary>
@@ -89,7 +88,6 @@ namespace SQLServerMonitor
             {
                 // Throws for hosts that cannot be resolved; the catch then turns that into "NA".
                 IPHostEntry hostinfo = Dns.GetHostEntry(hostName);
-                string hostname1 = hostinfo.HostName.ToString();
                 string hostaddr = "NA";
                 // Keeps the last IPv4 address in the list, and stays "NA" when the host has only
                 // IPv6 addresses.
@@ -100,7 +98,7 @@ namespace SQLServerMonitor
                         hostaddr = host.ToString();
                     }
                 }
-                return hostaddr.ToString();
+                return hostaddr;
             }
             catch (Exception)
             {
@@ -134,8 +132,7 @@ namespace SQLServerMonitor
             int val = Convert.ToInt32(value.Trim());
             // Zero shows as "0", and 1234 becomes "1,234" with the culture's group separator.
             // Values outside the int range throw OverflowException in the conversion above.
-            String s = val.ToString("#,##0");
-            return s;
+            return val.ToString("#,##0");
         }
 
     }

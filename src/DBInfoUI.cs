@@ -1,22 +1,7 @@
 using System;
-using System.Data.SqlClient;
-using System.Data.OleDb;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using System.Windows.Forms;
-using System.Timers;
-using System.Security.Principal;
-using System.Threading;
-using Timer = System.Timers.Timer;
-using System.Net.Mail;
-using System.ComponentModel;
-using System.Net.NetworkInformation;
-using Microsoft.Win32;
-using System.Management;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using System.Web;
 namespace SQLServerMonitor
 {
         public class DBInfoUI

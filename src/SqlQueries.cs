@@ -13,10 +13,10 @@ namespace SQLServerMonitor
         /// getQueries runs again.
         /// </summary>
         public String[] queries = new String[15];
-        private String sqlInstaceName = "SERVER";
-        private String sqlInstace;
-        private String queryFirstName;
-        private String querySecondName;
+        private String sqlInstanceName = "SERVER";
+        private String serviceName;
+        private String counterProvider;
+        private String counterPrefix;
         public String sqlInstance_FullName;
         public String[] getQueries(String instance)
         {
@@ -34,48 +34,48 @@ namespace SQLServerMonitor
             // An empty name or "Default" means the default instance.
             if (!String.Equals(instance, "", StringComparison.OrdinalIgnoreCase) && !String.Equals(instance, "Default", StringComparison.OrdinalIgnoreCase))
             {
-                sqlInstaceName = instance;
+                sqlInstanceName = instance;
             }
             else
             {
-                sqlInstaceName = "SERVER";
+                sqlInstanceName = "SERVER";
             }
            
-            bool defaultOrNamed = String.Equals(sqlInstaceName, "SERVER", StringComparison.OrdinalIgnoreCase);
+            bool isDefaultInstance = String.Equals(sqlInstanceName, "SERVER", StringComparison.OrdinalIgnoreCase);
             // The default instance uses service 'MSSQLSERVER' and classes such as
             // Win32_PerfFormattedData_MSSQLSERVER_SQLServerDatabases. A named instance SQLEXPRESS
             // uses 'MSSQL$SQLEXPRESS' and
             // Win32_PerfFormattedData_MSSQLSQLEXPRESS_MSSQLSQLEXPRESSDatabases.
-            if (defaultOrNamed == true)
+            if (isDefaultInstance)
             {
-                sqlInstace = "'MSSQL" + sqlInstaceName + "'";
-                querySecondName = "SQLServer"; //It's default sql instance. 
-                sqlInstance_FullName = "MSSQL"+sqlInstaceName+" (Default)";
+                serviceName = "'MSSQL" + sqlInstanceName + "'";
+                counterPrefix = "SQLServer"; //It's default sql instance. 
+                sqlInstance_FullName = "MSSQL"+sqlInstanceName+" (Default)";
             }
             else
             {
                 // Backslash and quote are escaped so the name stays a single quoted WQL string
                 // literal.
-                sqlInstace = "'MSSQL$" + sqlInstaceName.Replace("\\", "\\\\").Replace("'", "\\'") + "'";
-                querySecondName = "MSSQL" + sqlInstaceName;
-                sqlInstance_FullName = sqlInstaceName;
+                serviceName = "'MSSQL$" + sqlInstanceName.Replace("\\", "\\\\").Replace("'", "\\'") + "'";
+                counterPrefix = "MSSQL" + sqlInstanceName;
+                sqlInstance_FullName = sqlInstanceName;
             }
-            queryFirstName = "MSSQL" + sqlInstaceName;
+            counterProvider = "MSSQL" + sqlInstanceName;
 
 
                     queries[0] = "Select  *    from    Win32_OperatingSystem";
                     queries[1] = "Select  *    from    Win32_Processor";
                     queries[2] = "Select  *    from    Win32_LogicalDisk Where DriveType=3";
                     queries[3] = "Select  *    from    Win32_PerfFormattedData_PerfDisk_LogicalDisk Where Name = '_Total'";
-                    queries[4] = "Select Name  from    Win32_PerfFormattedData_"+queryFirstName+"_"+querySecondName+"Databases";
-                    queries[5] = "Select  *    from    Win32_PerfFormattedData_" + queryFirstName + "_" + querySecondName + "Databases where Name != '_Total'";
-                    queries[6] = "Select  *    from    Win32_PerfFormattedData_" + queryFirstName + "_" + querySecondName + "BufferManager";
-                    queries[7] = "Select  *    from    Win32_PerfFormattedData_" + queryFirstName + "_" + querySecondName + "MemoryManager";
-                    queries[8] = "Select  *    from    Win32_PerfFormattedData_" + queryFirstName + "_" + querySecondName + "Locks where Name = '_Total'";
-                    queries[9] = "Select  *    from    Win32_PerfFormattedData_" + queryFirstName + "_" + querySecondName + "Latches";
-                    queries[10] = "Select  *    from    Win32_PerfFormattedData_" + queryFirstName + "_" + querySecondName + "GeneralStatistics";
-                    queries[11] = "Select  *    from    Win32_PerfFormattedData_" + queryFirstName + "_" + querySecondName + "SQLStatistics";
-                    queries[12] = "Select  *    from    Win32_Service where Name = " + sqlInstace;
+                    queries[4] = "Select Name  from    Win32_PerfFormattedData_"+counterProvider+"_"+counterPrefix+"Databases";
+                    queries[5] = "Select  *    from    Win32_PerfFormattedData_" + counterProvider + "_" + counterPrefix + "Databases where Name != '_Total'";
+                    queries[6] = "Select  *    from    Win32_PerfFormattedData_" + counterProvider + "_" + counterPrefix + "BufferManager";
+                    queries[7] = "Select  *    from    Win32_PerfFormattedData_" + counterProvider + "_" + counterPrefix + "MemoryManager";
+                    queries[8] = "Select  *    from    Win32_PerfFormattedData_" + counterProvider + "_" + counterPrefix + "Locks where Name = '_Total'";
+                    queries[9] = "Select  *    from    Win32_PerfFormattedData_" + counterProvider + "_" + counterPrefix + "Latches";
+                    queries[10] = "Select  *    from    Win32_PerfFormattedData_" + counterProvider + "_" + counterPrefix + "GeneralStatistics";
+                    queries[11] = "Select  *    from    Win32_PerfFormattedData_" + counterProvider + "_" + counterPrefix + "SQLStatistics";
+                    queries[12] = "Select  *    from    Win32_Service where Name = " + serviceName;
                     queries[13] = "Select  *    from    Win32_PerfFormattedData_Tcpip_NetworkInterface";
                     queries[14] = "Select  *    from    Win32_Service where name like '%sql%'"; //To get the all SQL Instaces
             return queries;

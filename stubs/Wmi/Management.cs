@@ -3,7 +3,6 @@
 // from one JSON file a machine, <machine>.json in the folder STANDIN_MACHINES names (default: the
 // "machines" folder beside the program); a scope with no machine reads localhost.json. It runs the
 // WQL the monitor builds: Select * | Name from CLASS [where P = 'v' | P != 'v' | P=3 | P like '%v%'].
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
