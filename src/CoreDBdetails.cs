@@ -49,7 +49,7 @@ namespace SQLServerMonitor
         public int enterMemory = 0;
         public int enterStatistics = 0;
         public int enteredNetwork = 0;
-        public int version1 = 0;
+        public int serviceMajorVersion = 0;
 
 
         Thread sqlversionThread = null;
@@ -190,8 +190,8 @@ namespace SQLServerMonitor
             {
                 updateMsg("Connected to " + MachineName);
 
-                ObjectQuery oQuery = new ObjectQuery(); ;
-                ManagementObjectSearcher mSearcher = new ManagementObjectSearcher();
+                ObjectQuery oQuery;
+                ManagementObjectSearcher mSearcher;
 
                 try
                 {
@@ -206,10 +206,10 @@ namespace SQLServerMonitor
                     // Queries are run strictly in index order: query 4 counts databases into
                     // dbcounter, and query 5 needs that count to size DBParams, so reordering the
                     // query array breaks the database grid.
-                    for (int itr = 0; itr < 15; itr++)
+                    for (int queryIndex = 0; queryIndex < query.Length; queryIndex++)
                     {
                         //database details need the number of databases counted before
-                        if (itr == 5)
+                        if (queryIndex == 5)
                         {
                             // DBParams gets one row per database counted by query 4; if query 5
                             // returns more rows than that, the extra writes throw inside their own
@@ -218,10 +218,10 @@ namespace SQLServerMonitor
                         }
                         // query 12 matches the service's version against the ones the registry
                         // thread finds, so that thread ends first
-                        if (itr == 12 && SQLMonitor.refreshFlag == 0)
+                        if (queryIndex == 12 && SQLMonitor.refreshFlag == 0)
                             sqlversionThread.Join();
 
-                        oQuery = new ObjectQuery(query[itr]);
+                        oQuery = new ObjectQuery(query[queryIndex]);
                         updateMsg("Initializing Retrieving Data from : " + MachineName + "...");
 
                         try
@@ -246,7 +246,7 @@ namespace SQLServerMonitor
                         {
                             // A services result with exactly one entry is treated as the services
                             // being down before its entries are even read.
-                            if (itr == 14)
+                            if (queryIndex == 14)
                             {
                                 // Get() runs the query once for this count and again for the loop
                                 // below.
@@ -258,7 +258,7 @@ namespace SQLServerMonitor
                             {
                                 PropertyDataCollection props = mObject.Properties;
 
-                                switch (itr)
+                                switch (queryIndex)
                                 {
                                     //operating system
                                     case 0:
@@ -604,7 +604,7 @@ namespace SQLServerMonitor
                                                         // gives 12; a part shorter than seven characters or
                                                         // with non-digits there throws and ends the rest of
                                                         // query 12 for this object.
-                                                        version1 = int.Parse(part.Substring(5, 2));
+                                                        serviceMajorVersion = int.Parse(part.Substring(5, 2));
                                                     }
                                                 }
                                             }
@@ -614,7 +614,7 @@ namespace SQLServerMonitor
                                             // same number was also found in the registry by
                                             // FindSQLVersion, so sqlVersion keeps the registry
                                             // result when they disagree.
-                                            if (version1 > 12)
+                                            if (serviceMajorVersion > 12)
                                             {
                                                 sqlVersion = "UnRecognized Version";
                                             }
@@ -622,9 +622,9 @@ namespace SQLServerMonitor
                                             {
                                                 foreach (string available in sqlVersionsAvailable)
                                                 {
-                                                    if (version1 == int.Parse(available))
+                                                    if (serviceMajorVersion == int.Parse(available))
                                                     {
-                                                        switch (version1)
+                                                        switch (serviceMajorVersion)
                                                         {
                                                             case 12:
                                                                 sqlVersion = "Microsoft SQL Server 2014";
@@ -763,7 +763,7 @@ namespace SQLServerMonitor
                 {
                     options.Authority = null;
                 }
-                ManagementScope scopeReg = new ManagementScope();
+                ManagementScope scopeReg;
                 if (String.Compare(MachineName, SystemInformation.ComputerName, true) == 0 || String.Compare(MachineName, "Localhost", true) == 0 || String.Compare(MachineName, ConversionUtil.getIpAddress(SystemInformation.ComputerName), true) == 0 || String.Compare(MachineName, ConversionUtil.getIpAddress("Localhost"), true) == 0)
                     scopeReg = new ManagementScope(@"\root\default");
                 else
@@ -778,7 +778,7 @@ namespace SQLServerMonitor
                         new ManagementPath("StdRegProv"), objectGetOptions);
 
                     ManagementBaseObject inParams = managementClass.GetMethodParameters("GetStringValue");
-                    ManagementBaseObject outParams = managementClass.GetMethodParameters("GetStringValue");
+                    ManagementBaseObject outParams;
 
                     InvokeMethodOptions invoke = new InvokeMethodOptions();
 

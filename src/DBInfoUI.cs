@@ -58,8 +58,6 @@ namespace SQLServerMonitor
                /// </summary>
                public DBInfoUI(int count)
                {
-                       global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(SQLMonitor));
-
                        //Initialize Images
                        this.upArrow_image = global::SQLServerMonitor.Properties.Resources.Up_Arrow;
                        this.downArrow_image = SQLServerMonitor.Properties.Resources.Down_Arrow;
@@ -137,15 +135,12 @@ namespace SQLServerMonitor
                /// </summary>
                public int getRelativeWidth(int w)
                {
-                       double ratio = 0;
-                       double fWidth = Convert.ToDouble( SQLMonitor.formWidth);
                        // The ratio is taken as a double from a double width, so fractional scale
                        // factors survive.
-                       ratio = Convert.ToDouble(fWidth / 651);
-                       double dWidth = ((ratio * (w)));
+                       double ratio = Convert.ToDouble(SQLMonitor.formWidth) / 651;
                        // Convert.ToInt32 rounds to nearest, with halves going to even, so
                        // one-pixel differences between scaled pieces can add up.
-                       return Convert.ToInt32(dWidth);
+                       return Convert.ToInt32(ratio * w);
                }
 
                /// <summary>
@@ -155,11 +150,8 @@ namespace SQLServerMonitor
                /// </summary>
                public int getRelativeHeight(int h)
                {
-                       double ratio = 0;
-                       double fHeight = Convert.ToDouble(SQLMonitor.formHeight);
-                       ratio = Convert.ToDouble(fHeight / 501);
-                       double dHeight = ((ratio * (h)));
-                       return Convert.ToInt32(dHeight);
+                       double ratio = Convert.ToDouble(SQLMonitor.formHeight) / 501;
+                       return Convert.ToInt32(ratio * h);
                }
 
                /// <summary>
@@ -169,7 +161,7 @@ namespace SQLServerMonitor
                {
                        // Running unscaled top offset; each panel is 133 design pixels tall, so
                        // panels start at 1, 134, 267 and so on before scaling.
-                       int labelCount = 1;
+                       int panelTop = 1;
                        // Builds panels for indices 0 through DBCount-2, so with a DBCount of 1 or
                        // less nothing is drawn.
                        for (int count = 0; count < DBCount-1; count++)
@@ -178,7 +170,7 @@ namespace SQLServerMonitor
                                this.IndividualDBPanel[count] = new Panel();
                                // The whole offset is scaled at once, so panels stay stacked with
                                // no gap at any form height.
-                               this.IndividualDBPanel[count].Location = new Point(getRelativeWidth(0), getRelativeHeight( labelCount));
+                               this.IndividualDBPanel[count].Location = new Point(getRelativeWidth(0), getRelativeHeight(panelTop));
                                this.IndividualDBPanel[count].Size = new Size(getRelativeWidth(433), getRelativeHeight(133));
                                this.IndividualDBPanel[count].BackColor = Color.FromArgb(220, 220, 220);
                                SQLMonitor.SetDoubleBuffered(this.IndividualDBPanel[count]);
@@ -188,7 +180,7 @@ namespace SQLServerMonitor
                                this.DatabaseDetailsTextPanel.Controls.Add(this.IndividualDBPanel[count]);
                                SQLMonitor.SetDoubleBuffered(this.DatabaseDetailsTextPanel);
 
-                               labelCount = labelCount + 133;
+                               panelTop = panelTop + 133;
 
                                //DB Name Label
                                this.IndividualDBNameLabel[count] = new Label();

@@ -37,7 +37,6 @@ namespace System.Management
     public class ObjectQuery
     {
         public string QueryString { get; set; }
-        public ObjectQuery() { }
         public ObjectQuery(string query) { QueryString = query; }
     }
 
@@ -47,8 +46,6 @@ namespace System.Management
         internal JObject Machine;
         readonly string machineName;
         readonly ConnectionOptions options;
-
-        public ManagementScope() : this(@"\\.\root\cimv2") { }
 
         public ManagementScope(string path) : this(path, new ConnectionOptions()) { }
 
@@ -165,7 +162,6 @@ namespace System.Management
         readonly ManagementScope scope;
         readonly ObjectQuery query;
 
-        public ManagementObjectSearcher() { }
 
         public ManagementObjectSearcher(ManagementScope scope, ObjectQuery query)
         {
