@@ -3,9 +3,7 @@ using System.Data;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Management;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using System.ComponentModel;
 
 namespace SQLServerMonitor
@@ -84,13 +82,10 @@ namespace SQLServerMonitor
         /// </summary>
         public int getRelativeWidth(int w)
         {
-            double doublefinalvalue;
-            double doublew = Convert.ToDouble(SQLMonitor.formWidth);
             // The division is done in double so that small ratios are not cut to zero before the
             // multiply.
-            doublefinalvalue = Convert.ToDouble(doublew / 651.00);
-            double returnWidth = doublefinalvalue * w;
-            return Convert.ToInt32(returnWidth);
+            double ratio = Convert.ToDouble(SQLMonitor.formWidth) / 651.00;
+            return Convert.ToInt32(ratio * w);
         }
 
         /// <summary>
@@ -99,11 +94,8 @@ namespace SQLServerMonitor
         /// </summary>
         public int getRelativeHeight(int h)
         {
-            double doublefinalvalue;
-            double doubleh = Convert.ToDouble(SQLMonitor.formHeight);
-            doublefinalvalue = Convert.ToDouble(doubleh / 601.00);
-            double returnHeight = doublefinalvalue * h;
-            return Convert.ToInt32(returnHeight);
+            double ratio = Convert.ToDouble(SQLMonitor.formHeight) / 601.00;
+            return Convert.ToInt32(ratio * h);
         }
 
         /// <summary>
@@ -272,7 +264,6 @@ namespace SQLServerMonitor
                 // The stock drawing has drawn the checkbox; the text is drawn here alone.
                 e.DrawDefault = false;
 
-                TreeNode node = e.Node;
                 Graphics g = e.Graphics;
 
                 Rectangle boundsName = new Rectangle(e.Node.Bounds.X + getRelativeWidth(8), e.Node.Bounds.Y + getRelativeHeight(3), 140, e.Node.Bounds.Height);
@@ -392,12 +383,12 @@ namespace SQLServerMonitor
 
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
 
-            Rectangle r1 = new Rectangle(0, 0, boundPanelWidth, boundPanelHeight);
-            Rectangle r2 = new Rectangle(1, 1, boundPanelWidth - 2, boundPanelHeight - 2);
+            Rectangle clipBounds = new Rectangle(0, 0, boundPanelWidth, boundPanelHeight);
+            Rectangle borderBounds = new Rectangle(1, 1, boundPanelWidth - 2, boundPanelHeight - 2);
 
-            g.DrawRectangle(pbl, r2);
+            g.DrawRectangle(pbl, borderBounds);
 
-            gp.AddRectangle(r1);
+            gp.AddRectangle(clipBounds);
             gp.CloseFigure();
 
             System.Drawing.Region rg = new Region(gp);

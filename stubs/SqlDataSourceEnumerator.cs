@@ -3,7 +3,6 @@
 // System.Data.Sql.SqlDataSourceEnumerator for the program's own call: GetDataSources answers with
 // one row for each entry of "instances" in each machine file the WMI stand-in reads
 // (localhost.json answers with this computer's name).
-using System.Data;
 using System.IO;
 using System.Management;
 using System.Windows.Forms;
