@@ -34,7 +34,7 @@ namespace SQLServerMonitor
             this.sqlReportPanel.Name = "sqlReportPanel";
             this.sqlReportPanel.Size = new System.Drawing.Size(785, 730);
             this.sqlReportPanel.TabIndex = 0;
-            this.sqlReportPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.Pdf_Paint);
+            this.sqlReportPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.sqlReportPanel_Paint);
             // 
             // reportSaveLabel
             // 
@@ -91,7 +91,7 @@ namespace SQLServerMonitor
             this.MinimumSize = new System.Drawing.Size(800, 38);
             this.Name = "Sql_Health_Monitor_Report";
             this.Text = "Free SQL Health Monitor-Report";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.Sql_Health_Monitor_Report_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.form_Paint);
             this.ResumeLayout(false);
 

@@ -3,11 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-
-using PdfSharp;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 
@@ -188,22 +185,22 @@ namespace SQLServerMonitor
             return keys.Select(key => Convert.ToString(sqlHash[key])).ToArray();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Sql_Health_Monitor_Report_Load(object sender, EventArgs e)
         {
         }
 
         private void form_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            System.Drawing.Drawing2D.LinearGradientBrush myPen = new System.Drawing.Drawing2D.LinearGradientBrush(this.Bounds, Color.FromArgb(150, 150, 150), Color.FromArgb(150, 150, 150), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-            Pen gradPen = new Pen(myPen);
+            System.Drawing.Drawing2D.LinearGradientBrush lineBrush = new System.Drawing.Drawing2D.LinearGradientBrush(this.Bounds, Color.FromArgb(150, 150, 150), Color.FromArgb(150, 150, 150), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
+            Pen gradPen = new Pen(lineBrush);
             g.DrawLine(gradPen, new Point(0, 69), new Point(sqlReportPanel.Width, 69));
             gradPen.Dispose();
-            myPen.Dispose();
+            lineBrush.Dispose();
             e.Graphics.TranslateTransform(sqlReportPanel.AutoScrollPosition.X, sqlReportPanel.AutoScrollPosition.Y);
         }
 
-        private void Pdf_Paint(object sender, PaintEventArgs e)
+        private void sqlReportPanel_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
             // Shifting by AutoScrollPosition (zero or negative values) makes the drawing move with
@@ -239,7 +236,7 @@ namespace SQLServerMonitor
                 // Screen and print place the title at x = 205 mm, because their logical page is
                 // wider than the A4 PDF. The PDF version uses 155 mm.
                 curgfx.DrawString("SQL Health Monitor", headerFont, XBrushes.DarkSlateGray, XUnit.FromMillimeter(205), XUnit.FromMillimeter(10));
-                curgfx.DrawString(Convert.ToString(currentTimeForHeader), dateFont, XBrushes.Gray, XUnit.FromMillimeter(205), XUnit.FromMillimeter(16));
+                curgfx.DrawString(currentTimeForHeader, dateFont, XBrushes.Gray, XUnit.FromMillimeter(205), XUnit.FromMillimeter(16));
                 curgfx.DrawString("Snapshot : ", midHeaderFont, XBrushes.DarkSlateGray, XUnit.FromMillimeter(10), XUnit.FromMillimeter(28));
                 curgfx.DrawString(serverName + "(" + serverInstanceName + ")", midHeaderFont, XBrushes.DarkSlateGray, XUnit.FromMillimeter(40), XUnit.FromMillimeter(28));
                 curgfx.DrawString("Server Details", midHeaderFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(38));
@@ -268,7 +265,7 @@ namespace SQLServerMonitor
                     for (int sqlSessionCounter = 0; sqlSessionCounter < SqlSessionArray.Length; sqlSessionCounter++)
                     {
                         height = height + 8;
-                        curgfx.DrawString(SqlSessionArray[sqlSessionCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                        curgfx.DrawString(SqlSessionArray[sqlSessionCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                         curgfx.DrawString(statsParams[sqlSessionCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                         curgfx.DrawString(sessionParamsUnitArray[sqlSessionCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                     }
@@ -279,7 +276,7 @@ namespace SQLServerMonitor
                     for (int sqlBufferCounter = 0; sqlBufferCounter < SqlBufferArray.Length; sqlBufferCounter++)
                     {
                         height = height + 8;
-                        curgfx.DrawString(SqlBufferArray[sqlBufferCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                        curgfx.DrawString(SqlBufferArray[sqlBufferCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                         curgfx.DrawString(bufferParamsValueArray[sqlBufferCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                         curgfx.DrawString(bufferParamsUnitArray[sqlBufferCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                     }
@@ -290,7 +287,7 @@ namespace SQLServerMonitor
                     for (int sqlMemCounter = 0; sqlMemCounter < MemoryArray.Length; sqlMemCounter++)
                     {
                         height = height + 8;
-                        curgfx.DrawString(MemoryArray[sqlMemCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                        curgfx.DrawString(MemoryArray[sqlMemCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                         curgfx.DrawString(memParams[sqlMemCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                         curgfx.DrawString(memoryParamsUnitArray[sqlMemCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
 
@@ -301,7 +298,7 @@ namespace SQLServerMonitor
                     for (int sqlLockLatchesCounter = 0; sqlLockLatchesCounter < LockLatchesArray.Length; sqlLockLatchesCounter++)
                     {
                         height = height + 8;
-                        curgfx.DrawString(LockLatchesArray[sqlLockLatchesCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                        curgfx.DrawString(LockLatchesArray[sqlLockLatchesCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                         curgfx.DrawString(lockParams[sqlLockLatchesCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                         curgfx.DrawString(LocksLatchesUnitArray[sqlLockLatchesCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                     }
@@ -382,12 +379,12 @@ namespace SQLServerMonitor
                         {
                             height = height + 8;
 
-                            curgfx.DrawString(dbParams[dbCounter, 0].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
-                            curgfx.DrawString(dbParams[dbCounter, 1].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(75), XUnit.FromMillimeter(height));
-                            curgfx.DrawString(dbParams[dbCounter, 2].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(114), XUnit.FromMillimeter(height));
-                            curgfx.DrawString(dbParams[dbCounter, 3].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(156), XUnit.FromMillimeter(height));
-                            curgfx.DrawString(dbParams[dbCounter, 4].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(198), XUnit.FromMillimeter(height));
-                            curgfx.DrawString(dbParams[dbCounter, 5].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(240), XUnit.FromMillimeter(height));
+                            curgfx.DrawString(dbParams[dbCounter, 0], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                            curgfx.DrawString(dbParams[dbCounter, 1], contFont, XBrushes.Black, XUnit.FromMillimeter(75), XUnit.FromMillimeter(height));
+                            curgfx.DrawString(dbParams[dbCounter, 2], contFont, XBrushes.Black, XUnit.FromMillimeter(114), XUnit.FromMillimeter(height));
+                            curgfx.DrawString(dbParams[dbCounter, 3], contFont, XBrushes.Black, XUnit.FromMillimeter(156), XUnit.FromMillimeter(height));
+                            curgfx.DrawString(dbParams[dbCounter, 4], contFont, XBrushes.Black, XUnit.FromMillimeter(198), XUnit.FromMillimeter(height));
+                            curgfx.DrawString(dbParams[dbCounter, 5], contFont, XBrushes.Black, XUnit.FromMillimeter(240), XUnit.FromMillimeter(height));
                         }
                         height = height + 15;
                     }
@@ -449,7 +446,7 @@ namespace SQLServerMonitor
 
                     curgfx.DrawImage(Properties.Resources.freetoolslogo, XUnit.FromMillimeter(10), XUnit.FromMillimeter(1));
                     curgfx.DrawString("SQL Health Monitor", headerFont, XBrushes.DarkSlateGray, XUnit.FromMillimeter(205), XUnit.FromMillimeter(10));
-                    curgfx.DrawString(Convert.ToString(currentTimeForHeader), dateFont, XBrushes.Gray, XUnit.FromMillimeter(205), XUnit.FromMillimeter(16));
+                    curgfx.DrawString(currentTimeForHeader, dateFont, XBrushes.Gray, XUnit.FromMillimeter(205), XUnit.FromMillimeter(16));
                 }
 
                 if (PageNO == 1)
@@ -489,7 +486,7 @@ namespace SQLServerMonitor
                         height = height + 8;
                         if (tempPageNO == PageNO)
                         {
-                            curgfx.DrawString(SqlSessionArray[sqlSessionCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                            curgfx.DrawString(SqlSessionArray[sqlSessionCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                             curgfx.DrawString(statsParams[sqlSessionCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                             curgfx.DrawString(sessionParamsUnitArray[sqlSessionCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                         }
@@ -506,7 +503,7 @@ namespace SQLServerMonitor
                         height = height + 8;
                         if (tempPageNO == PageNO)
                         {
-                            curgfx.DrawString(SqlBufferArray[sqlBufferCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                            curgfx.DrawString(SqlBufferArray[sqlBufferCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                             curgfx.DrawString(bufferParamsValueArray[sqlBufferCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                             curgfx.DrawString(bufferParamsUnitArray[sqlBufferCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                         }
@@ -523,7 +520,7 @@ namespace SQLServerMonitor
                         height = height + 8;
                         if (tempPageNO == PageNO)
                         {
-                            curgfx.DrawString(MemoryArray[sqlMemCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                            curgfx.DrawString(MemoryArray[sqlMemCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                             curgfx.DrawString(memParams[sqlMemCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                             curgfx.DrawString(memoryParamsUnitArray[sqlMemCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                         }
@@ -553,7 +550,7 @@ namespace SQLServerMonitor
                         }
                         if (tempPageNO == PageNO)
                         {
-                            curgfx.DrawString(LockLatchesArray[sqlLockLatchesCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                            curgfx.DrawString(LockLatchesArray[sqlLockLatchesCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                             curgfx.DrawString(lockParams[sqlLockLatchesCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                             curgfx.DrawString(LocksLatchesUnitArray[sqlLockLatchesCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                         }
@@ -707,12 +704,12 @@ namespace SQLServerMonitor
                             }
                             if (tempPageNO == PageNO)
                             {
-                                curgfx.DrawString(dbParams[dbCounter, 0].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
-                                curgfx.DrawString(dbParams[dbCounter, 1].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(75), XUnit.FromMillimeter(height));
-                                curgfx.DrawString(dbParams[dbCounter, 2].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(114), XUnit.FromMillimeter(height));
-                                curgfx.DrawString(dbParams[dbCounter, 3].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(156), XUnit.FromMillimeter(height));
-                                curgfx.DrawString(dbParams[dbCounter, 4].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(198), XUnit.FromMillimeter(height));
-                                curgfx.DrawString(dbParams[dbCounter, 5].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(240), XUnit.FromMillimeter(height));
+                                curgfx.DrawString(dbParams[dbCounter, 0], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                                curgfx.DrawString(dbParams[dbCounter, 1], contFont, XBrushes.Black, XUnit.FromMillimeter(75), XUnit.FromMillimeter(height));
+                                curgfx.DrawString(dbParams[dbCounter, 2], contFont, XBrushes.Black, XUnit.FromMillimeter(114), XUnit.FromMillimeter(height));
+                                curgfx.DrawString(dbParams[dbCounter, 3], contFont, XBrushes.Black, XUnit.FromMillimeter(156), XUnit.FromMillimeter(height));
+                                curgfx.DrawString(dbParams[dbCounter, 4], contFont, XBrushes.Black, XUnit.FromMillimeter(198), XUnit.FromMillimeter(height));
+                                curgfx.DrawString(dbParams[dbCounter, 5], contFont, XBrushes.Black, XUnit.FromMillimeter(240), XUnit.FromMillimeter(height));
                             }
                         }
                     }
@@ -761,8 +758,7 @@ namespace SQLServerMonitor
             if (!fileSaved.Equals("") && !fileSaved.Equals("1"))
             {
                 pEmail.addAttachments(fileSaved);
-                DialogResult customDialogResult = DialogResult.None;
-                customDialogResult = pEmail.ShowDialog();
+                pEmail.ShowDialog();
             }
             else
             {
@@ -818,7 +814,6 @@ namespace SQLServerMonitor
             try
             {
                 //--------------------------------------PDF Report--------------------------------------
-                Form s = new Form();
                 PdfDocument pdf = new PdfDocument();
                 PdfPage page = pdf.AddPage();
                 page.Orientation = PdfSharp.PageOrientation.Portrait;
@@ -842,7 +837,7 @@ namespace SQLServerMonitor
                 curgfx.DrawImage(Properties.Resources.freetoolslogo, XUnit.FromMillimeter(5), XUnit.FromMillimeter(1));
 
                 curgfx.DrawString("SQL Health Monitor", headerFont, XBrushes.DarkSlateGray, XUnit.FromMillimeter(155), XUnit.FromMillimeter(10));
-                curgfx.DrawString(Convert.ToString(currentTimeForHeader), dateFont, XBrushes.Gray, XUnit.FromMillimeter(168), XUnit.FromMillimeter(16));
+                curgfx.DrawString(currentTimeForHeader, dateFont, XBrushes.Gray, XUnit.FromMillimeter(168), XUnit.FromMillimeter(16));
                 curgfx.DrawString("Snapshot : ", midHeaderFont, XBrushes.DarkSlateGray, XUnit.FromMillimeter(10), XUnit.FromMillimeter(28));
                 curgfx.DrawString(serverName + "(" + serverInstanceName + ")", midHeaderFont, XBrushes.DarkSlateGray, XUnit.FromMillimeter(30), XUnit.FromMillimeter(28));
                 curgfx.DrawString("Server Details", midHeaderFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(38));
@@ -865,7 +860,7 @@ namespace SQLServerMonitor
                     for (int sqlSessionCounter = 0; sqlSessionCounter < SqlSessionArray.Length; sqlSessionCounter++)
                     {
                         height = height + 5;
-                                gfx.DrawString(SqlSessionArray[sqlSessionCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                                gfx.DrawString(SqlSessionArray[sqlSessionCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                                 gfx.DrawString(statsParams[sqlSessionCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                                 gfx.DrawString(sessionParamsUnitArray[sqlSessionCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                         
@@ -877,7 +872,7 @@ namespace SQLServerMonitor
                     for (int sqlBufferCounter = 0; sqlBufferCounter < SqlBufferArray.Length; sqlBufferCounter++)
                     {
                         height = height + 5;
-                                gfx.DrawString(SqlBufferArray[sqlBufferCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                                gfx.DrawString(SqlBufferArray[sqlBufferCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                                 gfx.DrawString(bufferParamsValueArray[sqlBufferCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                                 gfx.DrawString(bufferParamsUnitArray[sqlBufferCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                     }
@@ -888,7 +883,7 @@ namespace SQLServerMonitor
                     for (int sqlMemCounter = 0; sqlMemCounter < MemoryArray.Length; sqlMemCounter++)
                     {
                         height = height + 5;    
-                                gfx.DrawString(MemoryArray[sqlMemCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                                gfx.DrawString(MemoryArray[sqlMemCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                                 gfx.DrawString(memParams[sqlMemCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                                 gfx.DrawString(memoryParamsUnitArray[sqlMemCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                     }
@@ -899,7 +894,7 @@ namespace SQLServerMonitor
                     for (int sqlLockLatchesCounter = 0; sqlLockLatchesCounter < LockLatchesArray.Length; sqlLockLatchesCounter++)
                     {
                         height = height + 5;
-                                gfx.DrawString(LockLatchesArray[sqlLockLatchesCounter].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                                gfx.DrawString(LockLatchesArray[sqlLockLatchesCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
                                 gfx.DrawString(lockParams[sqlLockLatchesCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(105), XUnit.FromMillimeter(height));
                                 gfx.DrawString(LocksLatchesUnitArray[sqlLockLatchesCounter], contFont, XBrushes.Black, XUnit.FromMillimeter(127), XUnit.FromMillimeter(height));
                     }
@@ -1014,12 +1009,12 @@ namespace SQLServerMonitor
                         // row text is drawn.
                         if (dbParams != null)
                         {
-                            gfx.DrawString(dbParams[dbCounter, 0].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
-                            gfx.DrawString(dbParams[dbCounter, 1].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(60), XUnit.FromMillimeter(height));
-                            gfx.DrawString(dbParams[dbCounter, 2].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(89), XUnit.FromMillimeter(height));
-                            gfx.DrawString(dbParams[dbCounter, 3].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(121), XUnit.FromMillimeter(height));
-                            gfx.DrawString(dbParams[dbCounter, 4].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(153), XUnit.FromMillimeter(height));
-                            gfx.DrawString(dbParams[dbCounter, 5].ToString(), contFont, XBrushes.Black, XUnit.FromMillimeter(185), XUnit.FromMillimeter(height));
+                            gfx.DrawString(dbParams[dbCounter, 0], contFont, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height));
+                            gfx.DrawString(dbParams[dbCounter, 1], contFont, XBrushes.Black, XUnit.FromMillimeter(60), XUnit.FromMillimeter(height));
+                            gfx.DrawString(dbParams[dbCounter, 2], contFont, XBrushes.Black, XUnit.FromMillimeter(89), XUnit.FromMillimeter(height));
+                            gfx.DrawString(dbParams[dbCounter, 3], contFont, XBrushes.Black, XUnit.FromMillimeter(121), XUnit.FromMillimeter(height));
+                            gfx.DrawString(dbParams[dbCounter, 4], contFont, XBrushes.Black, XUnit.FromMillimeter(153), XUnit.FromMillimeter(height));
+                            gfx.DrawString(dbParams[dbCounter, 5], contFont, XBrushes.Black, XUnit.FromMillimeter(185), XUnit.FromMillimeter(height));
                         }
                     }
                     height = height + 10;
