@@ -44,13 +44,13 @@ namespace PdfSharp.Pdf
         public Drawing.XUnit Width
         {
             get { return Drawing.XUnit.FromPoint(Inner.Width.Point); }
-            set { Inner.Width = core::PdfSharp.Drawing.XUnit.FromPoint(value); }
+            set { Inner.Width = Core.Drawing.XUnit.FromPoint(value); }
         }
 
         public Drawing.XUnit Height
         {
             get { return Drawing.XUnit.FromPoint(Inner.Height.Point); }
-            set { Inner.Height = core::PdfSharp.Drawing.XUnit.FromPoint(value); }
+            set { Inner.Height = Core.Drawing.XUnit.FromPoint(value); }
         }
     }
 }
@@ -96,9 +96,9 @@ namespace PdfSharp.Drawing
     {
         internal abstract XColor Color { get; }
         internal Brush ToGdi() { return new SolidBrush(System.Drawing.Color.FromArgb(Color.A, Color.R, Color.G, Color.B)); }
-        internal core::PdfSharp.Drawing.XBrush ToCore()
+        internal Core.Drawing.XBrush ToCore()
         {
-            return new core::PdfSharp.Drawing.XSolidBrush(core::PdfSharp.Drawing.XColor.FromArgb(Color.A, Color.R, Color.G, Color.B));
+            return new Core.Drawing.XSolidBrush(Core.Drawing.XColor.FromArgb(Color.A, Color.R, Color.G, Color.B));
         }
     }
 
@@ -130,7 +130,7 @@ namespace PdfSharp.Drawing
         internal readonly XFontStyle Style;
         readonly XPdfFontOptions options;
         Font gdi;
-        core::PdfSharp.Drawing.XFont pdf;
+        Core.Drawing.XFont pdf;
 
         public XFont(string familyName, double emSize, XFontStyle style, XPdfFontOptions pdfOptions)
         {
@@ -142,16 +142,16 @@ namespace PdfSharp.Drawing
             get { return gdi ?? (gdi = new Font(FamilyName, (float)Size, (FontStyle)Style, GraphicsUnit.World)); }
         }
 
-        internal core::PdfSharp.Drawing.XFont Pdf
+        internal Core.Drawing.XFont Pdf
         {
             get
             {
                 if (pdf != null) return pdf;
                 FontconfigResolver.Install();
-                var pdfOptions = new core::PdfSharp.Drawing.XPdfFontOptions(
-                    options.Encoding == PdfFontEncoding.Unicode ? core::PdfSharp.Pdf.PdfFontEncoding.Unicode : core::PdfSharp.Pdf.PdfFontEncoding.WinAnsi,
-                    options.Embedding == PdfFontEmbedding.Always ? core::PdfSharp.Pdf.PdfFontEmbedding.EmbedCompleteFontFile : core::PdfSharp.Pdf.PdfFontEmbedding.TryComputeSubset);
-                return pdf = new core::PdfSharp.Drawing.XFont(FamilyName, Size, (core::PdfSharp.Drawing.XFontStyleEx)Style, pdfOptions);
+                var pdfOptions = new Core.Drawing.XPdfFontOptions(
+                    options.Encoding == PdfFontEncoding.Unicode ? Core.Pdf.PdfFontEncoding.Unicode : Core.Pdf.PdfFontEncoding.WinAnsi,
+                    options.Embedding == PdfFontEmbedding.Always ? Core.Pdf.PdfFontEmbedding.EmbedCompleteFontFile : Core.Pdf.PdfFontEmbedding.TryComputeSubset);
+                return pdf = new Core.Drawing.XFont(FamilyName, Size, (Core.Drawing.XFontStyleEx)Style, pdfOptions);
             }
         }
     }
@@ -159,18 +159,18 @@ namespace PdfSharp.Drawing
     /// <summary>A saved PDF's page, drawn as a form on a PDF page.</summary>
     public class XPdfForm
     {
-        internal readonly core::PdfSharp.Drawing.XPdfForm Inner;
-        XPdfForm(core::PdfSharp.Drawing.XPdfForm form) { Inner = form; }
-        public static XPdfForm FromFile(string path) { return new XPdfForm(core::PdfSharp.Drawing.XPdfForm.FromFile(path)); }
+        internal readonly Core.Drawing.XPdfForm Inner;
+        XPdfForm(Core.Drawing.XPdfForm form) { Inner = form; }
+        public static XPdfForm FromFile(string path) { return new XPdfForm(Core.Drawing.XPdfForm.FromFile(path)); }
     }
 
     /// <summary>Draws on a System.Drawing.Graphics (screen, printer) or on a PDF page.</summary>
     public class XGraphics
     {
         readonly Graphics gdi;
-        readonly core::PdfSharp.Drawing.XGraphics pdf;
+        readonly Core.Drawing.XGraphics pdf;
 
-        XGraphics(Graphics gdi, core::PdfSharp.Drawing.XGraphics pdf) { this.gdi = gdi; this.pdf = pdf; }
+        XGraphics(Graphics gdi, Core.Drawing.XGraphics pdf) { this.gdi = gdi; this.pdf = pdf; }
 
         /// <summary>The page is drawn in points whatever its size, as on a PDF page.</summary>
         public static XGraphics FromGraphics(Graphics graphics, XSize size)
@@ -181,7 +181,7 @@ namespace PdfSharp.Drawing
 
         public static XGraphics FromPdfPage(PdfPage page)
         {
-            return new XGraphics(null, core::PdfSharp.Drawing.XGraphics.FromPdfPage(page.Inner));
+            return new XGraphics(null, Core.Drawing.XGraphics.FromPdfPage(page.Inner));
         }
 
         public void DrawRectangle(XBrush brush, double x, double y, double width, double height)
@@ -196,13 +196,13 @@ namespace PdfSharp.Drawing
             MemoryStream png = new MemoryStream();
             image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
             png.Position = 0;
-            pdf.DrawImage(core::PdfSharp.Drawing.XImage.FromStream(png), x, y);
+            pdf.DrawImage(Core.Drawing.XImage.FromStream(png), x, y);
         }
 
         public void DrawImage(XPdfForm form, XRect rect)
         {
             if (pdf == null) throw new NotSupportedException("A PDF form is drawn on a PDF page only");
-            pdf.DrawImage(form.Inner, new core::PdfSharp.Drawing.XRect(rect.X, rect.Y, rect.Width, rect.Height));
+            pdf.DrawImage(form.Inner, new Core.Drawing.XRect(rect.X, rect.Y, rect.Width, rect.Height));
         }
 
         /// <summary>y is the text's baseline, as PDFsharp places it.</summary>
@@ -216,7 +216,7 @@ namespace PdfSharp.Drawing
     }
 
     /// <summary>Finds the installed font file for a family name with fontconfig's fc-match.</summary>
-    class FontconfigResolver : core::PdfSharp.Fonts.IFontResolver
+    class FontconfigResolver : Core.Fonts.IFontResolver
     {
         static bool installed;
 
@@ -225,12 +225,12 @@ namespace PdfSharp.Drawing
             lock (typeof(FontconfigResolver))
             {
                 if (installed) return;
-                core::PdfSharp.Fonts.GlobalFontSettings.FontResolver = new FontconfigResolver();
+                Core.Fonts.GlobalFontSettings.FontResolver = new FontconfigResolver();
                 installed = true;
             }
         }
 
-        public core::PdfSharp.Fonts.FontResolverInfo ResolveTypeface(string familyName, bool bold, bool italic)
+        public Core.Fonts.FontResolverInfo ResolveTypeface(string familyName, bool bold, bool italic)
         {
             string family = familyName.Replace("\\", "\\\\").Replace("-", "\\-").Replace(":", "\\:").Replace(",", "\\,");
             string pattern = family + ":weight=" + (bold ? "bold" : "regular") + ":slant=" + (italic ? "italic" : "roman");
@@ -244,7 +244,7 @@ namespace PdfSharp.Drawing
             {
                 string file = fc.StandardOutput.ReadToEnd().Trim();
                 fc.WaitForExit();
-                return File.Exists(file) ? new core::PdfSharp.Fonts.FontResolverInfo(file) : null;
+                return File.Exists(file) ? new Core.Fonts.FontResolverInfo(file) : null;
             }
         }
 
