@@ -2,7 +2,6 @@ using System.Drawing;
 using ChartDirector;
 using System.Collections;
 using System;
-using System.Windows.Forms;
 
 namespace SQLServerMonitor
 {
@@ -20,9 +19,9 @@ namespace SQLServerMonitor
         {
             try
             {
-                double[] data0 = { value };
+                double[] usedData = { value };
                 // Assumes value is a percentage; for values over 100 the free part goes negative.
-                double[] data1 = { 100 - value };
+                double[] freeData = { 100 - value };
                 XYChart chart = new XYChart(110, 14, Chart.Transparent, 0xa0a0a0);
                 chart.setPlotArea(1, 1, 110, 12, Chart.Transparent, Chart.Transparent, Chart.Transparent, Chart.Transparent, Chart.Transparent);
                 chart.xAxis().setColors(Chart.Transparent);
@@ -32,16 +31,15 @@ namespace SQLServerMonitor
                 chart.swapXY();
                 BarLayer layer0 = chart.addBarLayer2(Chart.Percentage);
                 if (value < warnVal)
-                    layer0.addDataSet(data0, 0x5ebf04, "Used");
+                    layer0.addDataSet(usedData, 0x5ebf04, "Used");
                 else if (value >= warnVal && value < criticVal)
-                    layer0.addDataSet(data0, 0xfdc204, "Used");
+                    layer0.addDataSet(usedData, 0xfdc204, "Used");
                 else
-                    layer0.addDataSet(data0, 0xe81004, "Used");
-                layer0.addDataSet(data1, 0xf5fafc, "Free");
+                    layer0.addDataSet(usedData, 0xe81004, "Used");
+                layer0.addDataSet(freeData, 0xf5fafc, "Free");
                 layer0.setBarWidth(14);
                 layer0.setBorderColor(Chart.Transparent, Chart.cylinderEffect(5, 0.7, 0.6, 0.6, 10));
-                Image Image1 = chart.makeImage();
-                return Image1;
+                return chart.makeImage();
             }
             catch (Exception)
             {
@@ -67,7 +65,7 @@ namespace SQLServerMonitor
             m.setLabelPos(false, 1);
             m.setMeterColors(Chart.Transparent, Chart.Transparent, Chart.Transparent);
             int criticZoneDrawn = 0;
-            int val1 = 10;
+            int bandLength = 10;
             int j = 1;
             // Bands are green up to warn and amber up to critic, and the rest is red. A band that
             // contains warn or critic is split into 1-unit slices so the colour changes at the
@@ -76,7 +74,7 @@ namespace SQLServerMonitor
             {
                 if (warn >= i)
                 {
-                    m.addZone(i - val1, i, 31 - j, 31, 0x00ff00, 0x00ff00);
+                    m.addZone(i - bandLength, i, 31 - j, 31, 0x00ff00, 0x00ff00);
 
                 }
                 else if (warn < i)
@@ -85,12 +83,12 @@ namespace SQLServerMonitor
                     // end, that is, warn lies fully below this band.
                     if (critic >= i && (i - warn) >= 10)
                     {
-                        m.addZone(i - val1, i, 31 - j, 31, 0xffcc00, 0xffcc00);
+                        m.addZone(i - bandLength, i, 31 - j, 31, 0xffcc00, 0xffcc00);
                     }
                     else if (critic >= i && (i - warn) < 10)
                     {
                         // Slices with k equal to warn meet the first test and are drawn green.
-                        for (int k = i - val1; k < i; k++)
+                        for (int k = i - bandLength; k < i; k++)
                         {
                             if (k <= warn)
                                 m.addZone(k, k + 1, 31 - j, 31, 0x00ff00, 0x00ff00);
@@ -103,7 +101,7 @@ namespace SQLServerMonitor
                     }
                     else if (critic < i && criticZoneDrawn == 0)
                     {
-                        for (int k = i - val1; k < i; k++)
+                        for (int k = i - bandLength; k < i; k++)
                         {
                             if (k <= warn)
                                 m.addZone(k, k + 1, 31 - j, 31, 0x00ff00, 0x00ff00);
@@ -116,14 +114,14 @@ namespace SQLServerMonitor
                     }
                     else if (criticZoneDrawn == 1)
                     {
-                        m.addZone(i - val1, i, 31 - j, 31, 0xff0000, 0xff0000);
+                        m.addZone(i - bandLength, i, 31 - j, 31, 0xff0000, 0xff0000);
                     }
 
                 }
                 // After the first pass every zone starts 7 below its end. For example, the second
                 // band covers 13–20, so from 10 upward there is a 3-unit gap between bands, which
                 // makes separate segments; split bands still begin at i-7.
-                val1 = 7;
+                bandLength = 7;
             }
             // The value is printed exactly as given, with no rounding, under the pivot at (40,45).
             m.addText(40, 45, Convert.ToString(value) + " %", SystemFonts.DefaultFont.FontFamily.ToString(), 7, 0, Chart.Center);
@@ -140,10 +138,7 @@ namespace SQLServerMonitor
             double unAvailablePer = Convert.ToDouble(confHash["DiskCritic"]);
             double[] data = { totalspace - freespace, freespace };
             string[] labels = { "Used :", "Free  :" };
-            int[] color1 = { 0xff0000, 0x66AAEE };
-            int[] color2 = { 0xffcc00, 0x66AAEE };
-            int[] color3 = { 0x22FF22, 0x66AAEE };
-            int[] color4 = { 0x66AAEE, 0x22FF22 };
+            int[] sectorColors = { 0x66AAEE, 0x22FF22 };
             PieChart c = new PieChart(88, 54, Chart.CColor(Color.FromArgb(0xfa, 0xfa, 0xfa)), Chart.Transparent, 0);
             c.setPieSize(40, 26, 28);
             c.setLabelStyle(SystemFonts.DefaultFont.FontFamily.ToString(), 7, Chart.Transparent);
@@ -151,14 +146,14 @@ namespace SQLServerMonitor
             c.setStartAngle(270);
             c.set3D(4, 40);
             c.setData(data, labels);
-            // All three branches apply color4, so the limits in confHash have no effect on the
-            // colours at present.
+            // All three branches apply sectorColors, so the limits in confHash have no effect on
+            // the colours at present.
             if (per <= busyPer)
-                c.setColors2(Chart.DataColor, color4);
+                c.setColors2(Chart.DataColor, sectorColors);
             else if (per > busyPer && per <= unAvailablePer)
-                c.setColors2(Chart.DataColor, color4);
+                c.setColors2(Chart.DataColor, sectorColors);
             else
-                c.setColors2(Chart.DataColor, color4);
+                c.setColors2(Chart.DataColor, sectorColors);
             return c;
         }
     }
