@@ -150,7 +150,7 @@ namespace SQLServerMonitor
              this.MessageOKButton.TabIndex = 0;
              this.MessageOKButton.Text = "OK";
              this.MessageOKButton.UseVisualStyleBackColor = false;
-             this.MessageOKButton.Click += new System.EventHandler(this.button1_Click);
+             this.MessageOKButton.Click += new System.EventHandler(this.MessageOKButton_Click);
              // 
              // CustomMessageBox
              // 

@@ -1,8 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Resources;
 
 namespace SQLServerMonitor
 {
@@ -24,10 +22,8 @@ namespace SQLServerMonitor
         /// </summary>
         public int getRelativeWidth(int w)
         {
-            double base_width = Convert.ToDouble(SQLMonitor.formWidth);
-            double r_width = Convert.ToDouble(base_width / 651);
-            double rt_width = r_width * w;
-            return Convert.ToInt32(rt_width);
+            double ratio = Convert.ToDouble(SQLMonitor.formWidth) / 651;
+            return Convert.ToInt32(ratio * w);
         }
 
         /// <summary>
@@ -36,10 +32,8 @@ namespace SQLServerMonitor
         /// </summary>
         public int getRelativeHeight(int h)
         {
-            double base_height = Convert.ToDouble(SQLMonitor.formHeight);
-            double r_height = Convert.ToDouble(base_height / 601);
-            double rt_height = r_height * h;
-            return Convert.ToInt32(rt_height);
+            double ratio = Convert.ToDouble(SQLMonitor.formHeight) / 601;
+            return Convert.ToInt32(ratio * h);
         }
 
         #region Class_Methods
@@ -73,8 +67,6 @@ namespace SQLServerMonitor
         {
             int h = this.Height;
             int w = this.Width;
-            Graphics g = e.Graphics;
-            Pen p = new Pen(Color.FromArgb(200, 200, 200));
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
             Rectangle arc1 = new Rectangle(0, 0, 1, 1);
             path.AddArc(arc1, -90, -90);
@@ -93,19 +85,15 @@ namespace SQLServerMonitor
             this.Region = r;
             if (previous != null) previous.Dispose();
             path.Dispose();
-            p.Dispose();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void MessageOKButton_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
         public void imageLoad()
         {
-            // This lookup is keyed on SQLMonitor's type; the images below come from the project's
-            // Properties.Resources instead.
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SQLMonitor));
             Msgcloseimage = global::SQLServerMonitor.Properties.Resources.close_default;
             MsgcloseRollover = global::SQLServerMonitor.Properties.Resources.close_rollover;
             MsgCloseClick = global::SQLServerMonitor.Properties.Resources.close_click;
