@@ -13,15 +13,15 @@ namespace SQLServerMonitor
     {
         
         private Color topColor, bottomColor, borderColor;
-        private LinearGradientBrush lgb;
-        private LinearGradientBrush rlgb;
-        private Font boldFont;
+        private LinearGradientBrush gradientBrush;
+        private LinearGradientBrush reversedGradientBrush;
+        private Font textFont;
         private short topLeftCircleRadius = 10;
         private short topRightCircleRadius = 10;
         private short bottomLeftCircleRadius = 10;
         private short bottomRightCircleRadius = 10;
         private bool topLeftRound = true, topRightRound = true, bottomLeftRound = true, bottomRightRound = true;
-        private LinearGradientMode lgbMode = LinearGradientMode.Horizontal;
+        private LinearGradientMode gradientMode = LinearGradientMode.Horizontal;
         private bool mouseOver = false, mouseColorChange = false, mouseDown = false;
 
         public GradientButton()
@@ -32,7 +32,7 @@ namespace SQLServerMonitor
             bottomColor = base.BackColor;
             computeGradientBrush();
             borderColor = base.ForeColor;
-            boldFont = new Font(base.Font, FontStyle.Regular);
+            textFont = new Font(base.Font, FontStyle.Regular);
         }
 
         public Color TopColor
@@ -55,8 +55,8 @@ namespace SQLServerMonitor
 
         public LinearGradientMode GradientMode
         {
-            get { return lgbMode; }
-            set { lgbMode = value; computeGradientBrush(); }
+            get { return gradientMode; }
+            set { gradientMode = value; computeGradientBrush(); }
         }
 
         /// <summary>
@@ -66,12 +66,12 @@ namespace SQLServerMonitor
         /// </summary>
         public void computeGradientBrush()
         {
-            if (lgb != null) lgb.Dispose();
-            if (rlgb != null) rlgb.Dispose();
-            lgb = new LinearGradientBrush(new Rectangle(0, 0, Width, Height),
-                topColor, bottomColor, lgbMode);
-            rlgb = new LinearGradientBrush(new Rectangle(0, 0, Width, Height),
-                bottomColor, topColor, lgbMode);
+            if (gradientBrush != null) gradientBrush.Dispose();
+            if (reversedGradientBrush != null) reversedGradientBrush.Dispose();
+            gradientBrush = new LinearGradientBrush(new Rectangle(0, 0, Width, Height),
+                topColor, bottomColor, gradientMode);
+            reversedGradientBrush = new LinearGradientBrush(new Rectangle(0, 0, Width, Height),
+                bottomColor, topColor, gradientMode);
             this.Invalidate();
         }
 
@@ -127,7 +127,7 @@ namespace SQLServerMonitor
         protected override void OnFontChanged(EventArgs e)
         {
             base.OnFontChanged(e);
-            boldFont = new Font(base.Font, FontStyle.Regular);
+            textFont = new Font(base.Font, FontStyle.Regular);
         }
 
         protected override void OnMouseEnter(EventArgs e)
@@ -227,7 +227,7 @@ namespace SQLServerMonitor
 
             gr.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             // Fills the region assigned just above.
-            gr.FillRegion(lgb, base.Region);
+            gr.FillRegion(gradientBrush, base.Region);
             
             // Arcs use a 3 pixel inset pen so they stay inside the clipped shape. Straight edges
             // use a 1 pixel pen.
@@ -256,15 +256,15 @@ namespace SQLServerMonitor
             SizeF textSize = gr.MeasureString(this.Text, this.Font);
             // Centres the text. On a button 100 wide, a string 40 wide starts at x 30.
             SolidBrush textBrush = new SolidBrush(this.ForeColor);
-            gr.DrawString(this.Text, boldFont, textBrush,
+            gr.DrawString(this.Text, textFont, textBrush,
                 w / 2 - textSize.Width / 2, h / 2 - textSize.Height / 2);
             textBrush.Dispose();
             // Focus is shown by a rectangle inset one pixel from the edge.
             if (this.Focused)
             {
                 Pen p3d = new Pen(Color.DarkSlateGray,1f);
-                Rectangle cornder = new Rectangle(1, 1, Size.Width - 2, Size.Height - 2);
-                pevent.Graphics.DrawRectangle(p3d, cornder);
+                Rectangle focusBounds = new Rectangle(1, 1, Size.Width - 2, Size.Height - 2);
+                pevent.Graphics.DrawRectangle(p3d, focusBounds);
                 p3d.Dispose();
             }
         }
