@@ -27,7 +27,7 @@ namespace SQLServerMonitor
         private bool gradientModeEnabled = false;
         private LinearGradientMode gradientMode = LinearGradientMode.Vertical;
         private Color NormalBorderColor = Color.FromArgb(225, 225, 225);
-        private Color _NormalBorderColor = Color.FromArgb(245, 245, 245);
+        private Color insetBorderColor = Color.FromArgb(245, 245, 245);
         private IContainer components = null;
 
         /// <summary>
@@ -203,13 +203,7 @@ namespace SQLServerMonitor
             base.OnPaint(e);
 
             // initialize some variables
-            Graphics g = e.Graphics;
-            Pen p = new Pen(Color.Black);
-
-            // Holds the panel height even though it is named top; the bottom-left corner math uses
-            // it as the bottom edge.
-            int top = this.Height;
-            int topRight = this.Width;
+            int bottom = this.Height;
             // Defaults give square corners: the point pairs run left edge down, bottom edge right,
             // right edge up, top edge left, and rounding only moves their ends inward.
             int x1 = 0, y1 = 0, x2 = 0, y2 = this.Height, x3 = 0, y3 = this.Height, x4 = this.Width, y4 = this.Height, x5 = this.Width, y5 = this.Height, x6 = this.Width, y6 = 0, x7 = this.Width, y7 = 0, x8 = 0, y8 = 0;
@@ -223,7 +217,7 @@ namespace SQLServerMonitor
             }
             if (this.bottomLeftRound == true)
             {
-                y2 = top - bottomLeftCircleRadius;
+                y2 = bottom - bottomLeftCircleRadius;
                 x3 = bottomLeftCircleRadius;
             }
             if (this.bottomRightRound == true)
@@ -243,25 +237,25 @@ namespace SQLServerMonitor
                 // Each arc's bounding box is radius by radius, so the circle's diameter equals the
                 // radius and the visible curve has half that radius; a radius of 10 bends over 5
                 // pixels.
-                pathRegionBorder.AddArc(new Rectangle(0, 0, topLeftCircleRadius, (int)topLeftCircleRadius), -90, -90);
+                pathRegionBorder.AddArc(new Rectangle(0, 0, topLeftCircleRadius, topLeftCircleRadius), -90, -90);
             }
             pathRegionBorder.AddLine(new Point(x1, y1), new Point(x2, y2));
 
             if (bottomLeftRound == true)
             {
-                pathRegionBorder.AddArc(new Rectangle(0, top - bottomLeftCircleRadius, (int)bottomLeftCircleRadius, (int)bottomLeftCircleRadius), 180, -90);
+                pathRegionBorder.AddArc(new Rectangle(0, bottom - bottomLeftCircleRadius, bottomLeftCircleRadius, bottomLeftCircleRadius), 180, -90);
             }
             pathRegionBorder.AddLine(new Point(x3, y3), new Point(x4, y4));
 
             if (bottomRightRound == true)
             {
-                pathRegionBorder.AddArc(new Rectangle((this.Width - bottomRightCircleRadius), this.Height - bottomRightCircleRadius, bottomRightCircleRadius, (int)bottomRightCircleRadius), -270, -90);
+                pathRegionBorder.AddArc(new Rectangle((this.Width - bottomRightCircleRadius), this.Height - bottomRightCircleRadius, bottomRightCircleRadius, bottomRightCircleRadius), -270, -90);
             }
             pathRegionBorder.AddLine(new Point(x5, y5), new Point(x6, y6));
 
             if (topRightRound == true)
             {
-                pathRegionBorder.AddArc(this.Width - topRightCircleRadius, 0, (int)topRightCircleRadius, (int)topRightCircleRadius, 0, -90);
+                pathRegionBorder.AddArc(this.Width - topRightCircleRadius, 0, topRightCircleRadius, topRightCircleRadius, 0, -90);
             }
             pathRegionBorder.AddLine(new Point(x7, y7), new Point(x8, y8));
 
@@ -270,7 +264,6 @@ namespace SQLServerMonitor
             // set region property with our calculated paths
             Region = new Region(pathRegionBorder);
             pathRegionBorder.Dispose();
-            p.Dispose();
 
             // gradient mode enabled
             if (gradientModeEnabled == true)
@@ -289,7 +282,7 @@ namespace SQLServerMonitor
                                             bottomColor,
                                             gradientMode);
                 e.Graphics.FillRectangle(b, rect);
-                Pen border = new Pen(_NormalBorderColor, 1);
+                Pen border = new Pen(insetBorderColor, 1);
                 e.Graphics.DrawRectangle(border, rect);
                 border.Dispose();
                 b.Dispose();
