@@ -42,50 +42,50 @@ namespace SQLServerMonitor
 
         /// <summary>
         /// Every Image field below is loaded in a field initializer, so each file is read before
-        /// the constructor body runs. A missing or unreadable file under SQLMonitorUtils.pluginHome
+        /// the constructor body runs. A missing or unreadable file under SQLMonitorUtils.programFolder
         /// makes Image.FromFile throw, and the form is never built. The path is joined with a
-        /// forward slash, which Windows and Mono both read, so pluginHome should not end with one.
+        /// forward slash, which Windows and Mono both read, so programFolder should not end with one.
         /// </summary>
-        Image Index_Enable = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/menu2.png");
-        Image Index_Disable = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/menu1.png");
-        Image Bottomrightimage = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/BottomRight.png");
-        Image CloseButton_default = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/close_new1.png");
-        Image CloseButton_rollover = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/close_new3.png");
-        Image CloseButton_clicked = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/close_new2.png");
+        Image Index_Enable = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/menu2.png");
+        Image Index_Disable = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/menu1.png");
+        Image Bottomrightimage = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/BottomRight.png");
+        Image CloseButton_default = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/close_new1.png");
+        Image CloseButton_rollover = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/close_new3.png");
+        Image CloseButton_clicked = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/close_new2.png");
 
-        Image HelpButton_default = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/help1.png");
-        Image HelpButton_rollover = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/help.png");
-        Image HelpButton_clicked = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/help-press.png");
+        Image HelpButton_default = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/help1.png");
+        Image HelpButton_rollover = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/help.png");
+        Image HelpButton_clicked = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/help-press.png");
 
-        Image MinimizeButton_default = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/min1.png");
-        Image MinimizeButton_rollover = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/min.png");
-        Image MinimizeButton_clicked = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/min-press.png");
+        Image MinimizeButton_default = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/min1.png");
+        Image MinimizeButton_rollover = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/min.png");
+        Image MinimizeButton_clicked = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/min-press.png");
 
-        Image RefreshButton_default = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/refresh_n.png");
-        Image RefreshButton_rollover = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/refresh.png");
-        Image RefreshButton_clicked = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/correct_n.png");
+        Image RefreshButton_default = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/refresh_n.png");
+        Image RefreshButton_rollover = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/refresh.png");
+        Image RefreshButton_clicked = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/correct_n.png");
 
         /// <summary>
         /// The field named DownArrow_image loads arrow-up.png, and UpArrow_image loads
         /// arrow-down.png. Code that picks an arrow by field name gets the file of the opposite
         /// name, so check both files before swapping them.
         /// </summary>
-        Image DownArrow_image = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/arrow-up.png");
-        Image UpArrow_image = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/arrow-down.png");
+        Image DownArrow_image = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/arrow-up.png");
+        Image UpArrow_image = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/arrow-down.png");
 
-        Image TreeServerImage = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/Server.png");
+        Image TreeServerImage = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/Server.png");
 
-        Image RedStatus = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/treered3.png");
-        Image OrangeStatus = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/OrangeIndicator.png");
-        Image GreenStatus = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/GreenIndicator.png");
+        Image RedStatus = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/treered3.png");
+        Image OrangeStatus = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/OrangeIndicator.png");
+        Image GreenStatus = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/GreenIndicator.png");
 
-        Image DashboardRedStatus = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/treered1.png");
-        Image DashboardOrangeStatus = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/TreeOrange.png");
-        Image DashboardGreenStatus = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/treegreen2.png");
+        Image DashboardRedStatus = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/treered1.png");
+        Image DashboardOrangeStatus = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/TreeOrange.png");
+        Image DashboardGreenStatus = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/treegreen2.png");
 
-        Image DetailsIcon = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/image000.png");
-        Image DeleteNodeImage = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/close-16.ico");
-        Image Bottomline_image = Image.FromFile(SQLMonitorUtils.pluginHome + "/Images/ScrollBarLine.png");
+        Image DetailsIcon = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/image000.png");
+        Image DeleteNodeImage = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/close-16.ico");
+        Image Bottomline_image = Image.FromFile(SQLMonitorUtils.programFolder + "/Images/ScrollBarLine.png");
 
         Panel MainPanel;
         Panel SettingsPagePanel;

@@ -7,6 +7,6 @@ namespace SQLServerMonitor
     /// </summary>
     class SQLMonitorUtils
     {
-        public static string pluginHome = Application.StartupPath;
+        public static string programFolder = Application.StartupPath;
     }
 }
